@@ -1,0 +1,15 @@
+namespace LORREVEX.Forms
+{
+  /// <summary>
+  /// Internal, so only this assembly sees it; None is value 0 and therefore the default.
+  /// </summary>
+  internal enum StreamStatus
+  {
+    None,
+    Single,
+    Run,
+    Finished,
+    Timeout,
+    Error
+  }
+}

@@ -1,0 +1,7 @@
+namespace LORREVEX.Framework.Interface
+{
+  /// <summary>
+  /// Parameterless; the result is typed object, so callers must cast.
+  /// </summary>
+  public delegate object ObjectDelegate();
+}
