@@ -4,8 +4,7 @@ namespace LORREVEX.AudioAnalyzerServer
     using LORREVEX.Framework.Forms;
     using LORREVEX.Framework.Interface;
     using LORREVEX.Framework.Options;
-    using LORREVEX.Modules.Input;
-    using Ivi.Visa.Interop;
+    using static LORREVEX.Modules.Input;
     using System;
     using System.Diagnostics;
     using System.Runtime.InteropServices;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FastReport;
 
 using LORREVEX;
 using LORREVEX.AUDIOANALYZER;

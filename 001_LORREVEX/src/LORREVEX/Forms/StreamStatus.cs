@@ -10,6 +10,10 @@ namespace LORREVEX.Forms
     Run,
     Finished,
     Timeout,
-    Error
+    Error,
+    Running,
+    Pending,
+    Available,
+    Idle
   }
 }

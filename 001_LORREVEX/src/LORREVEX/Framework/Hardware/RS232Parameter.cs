@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using LORREVEX.Framework.Debug;
 
 namespace LORREVEX.Framework.Hardware
 {

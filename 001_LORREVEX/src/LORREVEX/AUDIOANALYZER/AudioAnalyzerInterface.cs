@@ -1,0 +1,575 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+using LORREVEX.AudioAnalyzerServer;
+using LORREVEX.Forms;
+using LORREVEX.Framework.Forms;
+using LORREVEX.Framework.Interface;
+using LORREVEX.Framework.Options;
+using LORREVEX.Options;
+using DataType = LORREVEX.Modules.Input.DataType;
+using ValueType = LORREVEX.Modules.Input.ValueType;
+
+namespace LORREVEX.AUDIOANALYZER
+{
+    /// <summary>
+    /// The analyzer as COM clients and scripts see it. Calls from other threads reach the main
+    /// window as SetInvokeMode says.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    public partial class AudioAnalyzerInterface : IInterface
+    {
+        private readonly AudioAnalyzerMainForm form;
+        private MainForm mainForm;
+        private InvokeLevel invokeLevel = InvokeLevel.Invoke;
+        private readonly ScriptInterface script = new ScriptInterface();
+
+        public AudioAnalyzerInterface(AudioAnalyzerMainForm form)
+        {
+            this.form = form;
+            this.mainForm = form;
+        }
+
+        /// <summary>
+        /// The settings of the analyzer.
+        /// </summary>
+        internal AudioAnalyzerOptionsData Options
+        {
+            get { return this.form.AudioAnalyzerOptionsData; }
+        }
+
+        public void SetMainForm(MainForm mainForm)
+        {
+            this.mainForm = mainForm;
+        }
+
+        public void SetInvokeMode(InvokeLevel mode)
+        {
+            this.invokeLevel = mode;
+        }
+
+        private T Run<T>(Func<T> call)
+        {
+            if (this.invokeLevel != InvokeLevel.None && this.mainForm.InvokeRequired)
+            {
+                return (T)this.mainForm.Invoke(call);
+            }
+            return call();
+        }
+
+        private void Run(Action call)
+        {
+            if (this.invokeLevel == InvokeLevel.BeginInvoke && this.mainForm.InvokeRequired)
+            {
+                this.mainForm.BeginInvoke(call);
+            }
+            else
+            {
+                this.Run<object>(() => { call(); return null; });
+            }
+        }
+
+        /// <summary>
+        /// Applies a changed setting to the running analyzer.
+        /// </summary>
+        private void OnSettingChanged(string name)
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        #region readings
+
+        private double Value(ValueType valueType, int channel)
+        {
+            return this.form.Input.AllValues[(int)valueType][channel];
+        }
+
+        private double[] Values(ValueType valueType)
+        {
+            return new[] { this.Value(valueType, 0), this.Value(valueType, 1) };
+        }
+
+        public double[] DataCh1 { get { return this.form.Input.GetData(0); } }
+        public double[] DataCh2 { get { return this.form.Input.GetData(1); } }
+        public double[] FFTCh1 { get { return this.form.Input.GetFFT(0); } }
+        public double[] FFTCh2 { get { return this.form.Input.GetFFT(1); } }
+
+        public double GetMeasurementValue(ValueType value, int channel)
+        {
+            return this.Value(value, channel);
+        }
+
+        public double[] GetValues(int channel)
+        {
+            throw new NotImplementedException("[analysis]");
+        }
+
+        public double[][] GetValuesEx()
+        {
+            throw new NotImplementedException("[analysis]");
+        }
+
+        public double[] GetData(DataType value, int channel, int start, int count)
+        {
+            throw new NotImplementedException("[analysis]");
+        }
+
+        public double[,] GetRealData()
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        public double GetStabValue(ValueType valueType, int channel, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
+        {
+            throw new NotImplementedException("[analysis]");
+        }
+
+        public double[] GetStabValues(ValueType valueType, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
+        {
+            return new[]
+            {
+                this.GetStabValue(valueType, 0, minCount, maxCount, tolerance, minimum, maximum, getAvarage),
+                this.GetStabValue(valueType, 1, minCount, maxCount, tolerance, minimum, maximum, getAvarage)
+            };
+        }
+
+        public double StabDataCh1(ValueType valueType, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
+        {
+            return this.GetStabValue(valueType, 0, minCount, maxCount, tolerance, minimum, maximum, getAvarage);
+        }
+
+        public double StabDataCh2(ValueType valueType, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
+        {
+            return this.GetStabValue(valueType, 1, minCount, maxCount, tolerance, minimum, maximum, getAvarage);
+        }
+
+        public double[] StabData(ValueType valueType, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
+        {
+            return this.GetStabValues(valueType, minCount, maxCount, tolerance, minimum, maximum, getAvarage);
+        }
+
+        #endregion
+
+        #region settings
+
+        public bool InputRun
+        {
+            get { throw new NotImplementedException("[signal]"); }
+            set { throw new NotImplementedException("[signal]"); }
+        }
+
+        public bool OutputRun
+        {
+            get { throw new NotImplementedException("[signal]"); }
+            set { throw new NotImplementedException("[signal]"); }
+        }
+
+        public bool InputLock
+        {
+            get { throw new NotImplementedException("[windows-measure]"); }
+            set { throw new NotImplementedException("[windows-measure]"); }
+        }
+
+        public bool OutputLock
+        {
+            get { throw new NotImplementedException("[windows-measure]"); }
+            set { throw new NotImplementedException("[windows-measure]"); }
+        }
+
+        public int Single
+        {
+            get { throw new NotImplementedException("[signal]"); }
+            set { throw new NotImplementedException("[signal]"); }
+        }
+
+        public int Smooth
+        {
+            get { return this.Options.Smooth; }
+            set { this.Options.Smooth = value; this.OnSettingChanged("Smooth"); }
+        }
+
+        public double SweepAmplitudeStartRMS
+        {
+            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
+            set { throw new NotImplementedException("[sweep-filter-impedance]"); }
+        }
+
+        public double SweepAmplitudeStopRMS
+        {
+            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
+            set { throw new NotImplementedException("[sweep-filter-impedance]"); }
+        }
+
+        private double GetAmplitudeRMS(int generator)
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        private void SetAmplitudeRMS(int generator, double value)
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        public bool ImpedanceActiveCh1
+        {
+            get { return this.Options.ImpedanceActiveCh1; }
+            set { this.Options.ImpedanceActiveCh1 = value; this.OnSettingChanged("ImpedanceActiveCh1"); }
+        }
+
+        public bool ImpedanceActiveCh2
+        {
+            get { return this.Options.ImpedanceActiveCh2; }
+            set { this.Options.ImpedanceActiveCh2 = value; this.OnSettingChanged("ImpedanceActiveCh2"); }
+        }
+
+        public decimal ImpedanceAmplitude
+        {
+            get { return this.Options.ImpedanceAmplitude; }
+            set { this.Options.ImpedanceAmplitude = value; this.OnSettingChanged("ImpedanceAmplitude"); }
+        }
+
+        public decimal ImpedanceUsedResistor
+        {
+            get { return this.Options.ImpedanceUsedResistor; }
+            set { this.Options.ImpedanceUsedResistor = value; this.OnSettingChanged("ImpedanceUsedResistor"); }
+        }
+
+        public string ImpedanceWaveForm
+        {
+            get { return this.Options.ImpedanceWaveForm; }
+            set { this.Options.ImpedanceWaveForm = value; this.OnSettingChanged("ImpedanceWaveForm"); }
+        }
+
+        public double[] ImpedanceData
+        {
+            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
+        }
+
+        public ScriptInterface Script
+        {
+            get { return this.script; }
+        }
+
+        /// <summary>
+        /// Generator 1..10.
+        /// </summary>
+        public GeneratorInterface Generator(int index)
+        {
+            if (index < 1 || index > 10)
+            {
+                throw new Exception("Index out of range");
+            }
+            return new GeneratorInterface(this, index - 1);
+        }
+
+        /// <summary>
+        /// Filter 1..10.
+        /// </summary>
+        public FilterInterface Filter(int index)
+        {
+            if (index < 1 || index > 10)
+            {
+                throw new Exception("Index out of range");
+            }
+            return new FilterInterface(this, index - 1);
+        }
+
+        #endregion
+
+        #region actions
+
+        public void AllFiltersOff()
+        {
+            throw new NotImplementedException("[sweep-filter-impedance]");
+        }
+
+        public bool IsInputCalibrated()
+        {
+            throw new NotImplementedException("[calibration]");
+        }
+
+        public bool IsOutputCalibrated()
+        {
+            throw new NotImplementedException("[calibration]");
+        }
+
+        public bool Wait(bool doEvents, bool force)
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        public void WaitReset()
+        {
+            throw new NotImplementedException("[signal]");
+        }
+
+        public void AutoScaleDisplays()
+        {
+            throw new NotImplementedException("[windows-measure]");
+        }
+
+        public void ScaleFFTDisplay(double factor)
+        {
+            throw new NotImplementedException("[windows-measure]");
+        }
+
+        public void ScaleLiveDisplay(double factor)
+        {
+            throw new NotImplementedException("[windows-measure]");
+        }
+
+        public void Reset()
+        {
+            throw new NotImplementedException("[calibration]");
+        }
+
+        public void Clear()
+        {
+            throw new NotImplementedException("[calibration]");
+        }
+
+        public void StartSweep()
+        {
+            throw new NotImplementedException("[sweep-filter-impedance]");
+        }
+
+        public void StopSweep()
+        {
+            throw new NotImplementedException("[sweep-filter-impedance]");
+        }
+
+        public void StartImpedance()
+        {
+            throw new NotImplementedException("[sweep-filter-impedance]");
+        }
+
+        public void SavePreset(string value)
+        {
+            throw new NotImplementedException("[project]");
+        }
+
+        public void LoadPreset(string value)
+        {
+            throw new NotImplementedException("[project]");
+        }
+
+        #endregion
+
+        #region named values
+
+        public double GetValue(string name)
+        {
+            return this.Run(() => this.mainForm.GetValue(name));
+        }
+
+        public void GetValue(string name, out string value)
+        {
+            value = this.GetString(name);
+        }
+
+        public void GetValue(string name, out double value)
+        {
+            value = this.GetValue(name);
+        }
+
+        public string GetString(string name)
+        {
+            return this.Run(() => this.mainForm.GetString(name));
+        }
+
+        public void SetValue(string name, string value)
+        {
+            this.Run(() => this.mainForm.SetValue(name, value));
+        }
+
+        public void SetString(string name, string value)
+        {
+            this.SetValue(name, value);
+        }
+
+        public void SetValue(string name, double value)
+        {
+            this.Run(() => this.mainForm.SetValue(name, value));
+        }
+
+        public void SetEvent(string name)
+        {
+            this.Run(() => this.mainForm.SetEvent(name));
+        }
+
+        public void SetStream(string name, double[] value)
+        {
+            this.Run(() => this.mainForm.SetValue(name, value));
+        }
+
+        public double[] GetStream(string name)
+        {
+            return this.Run(() => this.mainForm.GetStream(name, false, ""));
+        }
+
+        public string GetLastError()
+        {
+            return this.mainForm.GetLastError();
+        }
+
+        public void ClearLastError()
+        {
+            this.mainForm.ClearLastError();
+        }
+
+        public string GetNextEvent()
+        {
+            return this.mainForm.GetNextEvent();
+        }
+
+        public bool HasEvents()
+        {
+            return this.mainForm.HasEvents();
+        }
+
+        public void ClearEvents()
+        {
+            this.mainForm.ClearEvents();
+        }
+
+        public void SetRemoteEvent(string value)
+        {
+            this.mainForm.SetRemoteEvent(value);
+        }
+
+        #endregion
+
+        #region program and windows
+
+        public string GetVersionString()
+        {
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        }
+
+        public int GetVersion()
+        {
+            Version version = Assembly.GetExecutingAssembly().GetName().Version;
+            return version.Major * 1000000 + version.Minor * 10000 + version.Build;
+        }
+
+        public void SetPriority(ProcessPriorityClass value)
+        {
+            Process.GetCurrentProcess().PriorityClass = value;
+        }
+
+        public void SetUserLevel(UserLevel value)
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        public void SetTestMode(TestMode value)
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        public void Close()
+        {
+            this.Run(() => this.mainForm.Exit(true));
+        }
+
+        public void Minimize()
+        {
+            this.Run(() => this.mainForm.WindowState = FormWindowState.Minimized);
+        }
+
+        public void Maximize()
+        {
+            this.Run(() => this.mainForm.WindowState = FormWindowState.Maximized);
+        }
+
+        public void ShowNormal()
+        {
+            this.Run(() => { this.mainForm.Show(); this.mainForm.WindowState = FormWindowState.Normal; });
+        }
+
+        public void Show()
+        {
+            this.Run(() => this.mainForm.Show());
+        }
+
+        public void Hide()
+        {
+            this.Run(() => this.mainForm.Hide());
+        }
+
+        public void Activate()
+        {
+            this.Run(() => this.mainForm.Activate());
+        }
+
+        public void ShowMainMenu()
+        {
+            this.Run(() => this.mainForm.MainMenuStrip.Visible = true);
+        }
+
+        public void HideMainMenu()
+        {
+            this.Run(() => this.mainForm.MainMenuStrip.Visible = false);
+        }
+
+        public void ShowWindow(string title, int mode, bool activate)
+        {
+            this.Run(() =>
+            {
+                Tool tool = this.mainForm.FindTool(title);
+                tool.Show();
+                tool.WindowState = mode == 2 ? FormWindowState.Minimized : mode == 3 ? FormWindowState.Maximized : FormWindowState.Normal;
+                if (activate)
+                {
+                    tool.Activate();
+                }
+            });
+        }
+
+        public void HideWindow(string title)
+        {
+            this.Run(() => this.mainForm.FindTool(title).Hide());
+        }
+
+        public void SetWindowTitle(string title, string value)
+        {
+            this.Run(() => this.mainForm.FindTool(title).Text = value);
+        }
+
+        public void SetTitle(string value)
+        {
+            this.Run(() => this.mainForm.Text = value);
+        }
+
+        public uint GetWindowHandle()
+        {
+            return this.Run(() => (uint)this.mainForm.Handle.ToInt64());
+        }
+
+        public void ShowEmbeddedForm(int parent, int left, int top, int width, int height, int mode, bool show)
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        public void ShowToolmonitorEmbedded(int parent, int left, int top, int width, int height, bool show)
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        public void ShowToolmonitorNonEmbedded()
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        public void ResizeEmbeddedForms(int width, int height)
+        {
+            throw new NotImplementedException("[com]");
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+using LORREVEX.Framework.Forms;
+
+namespace LORREVEX.Forms
+{
+    /// <summary>
+    /// Device &gt; AudioAnalyzer: the transceiver hardware.
+    /// </summary>
+    public class AudioTransceiver : Tool
+    {
+    }
+}

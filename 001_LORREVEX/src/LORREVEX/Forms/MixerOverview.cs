@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+using LORREVEX.Framework.Forms;
+
+namespace LORREVEX.Forms
+{
+    /// <summary>
+    /// Device &gt; Mixer overview: the input and output lines and their levels.
+    /// </summary>
+    public class MixerOverview : Tool
+    {
+    }
+}

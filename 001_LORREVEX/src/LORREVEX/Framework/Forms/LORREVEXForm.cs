@@ -1,0 +1,11 @@
+namespace LORREVEX.Framework.Forms
+{
+    using System.Windows.Forms;
+
+    /// <summary>
+    ///  Base of the framework's windows.
+    /// </summary>
+    public class LORREVEXForm : Form
+    {
+    }
+}

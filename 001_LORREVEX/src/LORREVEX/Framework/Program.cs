@@ -1,0 +1,86 @@
+namespace LORREVEX.Framework
+{
+    using System;
+    using System.Windows.Forms;
+
+    /// <summary>
+    ///  The start settings of one program run, as the client library's OpenToolmonitorEx passes
+    ///  them: "instance" "setup" [-CONFIRM] [-HIDEONSTART|-NOHIDEONSTART] [-HIDEONEXIT|-NOHIDEONEXIT]
+    ///  [-SHOWTRAYICON|-NOSHOWTRAYICON].
+    /// </summary>
+    public class Program
+    {
+        /// <summary>
+        ///     Name of this instance; the remote channel is published under it.
+        /// </summary>
+        public string Instance { get; set; } = "LORREVEX";
+
+        /// <summary>
+        ///     Setup (project) file loaded at start; empty when none was given.
+        /// </summary>
+        public string Setup { get; set; } = "";
+
+        public bool Confirm { get; set; }
+
+        public bool HideOnStart { get; set; }
+
+        public bool HideOnExit { get; set; }
+
+        public bool ShowTrayIcon { get; set; }
+
+        /// <summary>
+        ///     Reads the arguments: the first two plain ones are instance and setup, the switches
+        ///     may stand anywhere and in any case.
+        /// </summary>
+        public static Program Parse(string[] args)
+        {
+            Program program = new Program();
+            int plain = 0;
+            foreach (string arg in args)
+            {
+                switch (arg.ToUpperInvariant())
+                {
+                    case "-CONFIRM":
+                        program.Confirm = true;
+                        break;
+                    case "-HIDEONSTART":
+                    case "-NOHIDEONSTART":
+                        program.HideOnStart = !arg.ToUpperInvariant().StartsWith("-NO");
+                        break;
+                    case "-HIDEONEXIT":
+                    case "-NOHIDEONEXIT":
+                        program.HideOnExit = !arg.ToUpperInvariant().StartsWith("-NO");
+                        break;
+                    case "-SHOWTRAYICON":
+                    case "-NOSHOWTRAYICON":
+                        program.ShowTrayIcon = !arg.ToUpperInvariant().StartsWith("-NO");
+                        break;
+                    default:
+                        if (arg.StartsWith("-"))
+                        {
+                            throw new ArgumentException("Unknown option: " + arg);
+                        }
+                        if (plain == 0 && arg != "")
+                        {
+                            program.Instance = arg;
+                        }
+                        else if (plain == 1)
+                        {
+                            program.Setup = arg;
+                        }
+                        plain++;
+                        break;
+                }
+            }
+            return program;
+        }
+
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new LORREVEX.Forms.AudioAnalyzerMainForm(Parse(args)));
+        }
+    }
+}

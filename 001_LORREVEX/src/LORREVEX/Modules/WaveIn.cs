@@ -1,0 +1,25 @@
+using System;
+
+namespace LORREVEX.Modules
+{
+    /// <summary>
+    /// The input device of the analyzer while it records: which device and line, and the format.
+    /// </summary>
+    public class WaveIn
+    {
+        public string InputDevice { get; set; }
+        public string InputLine { get; set; }
+        public ushort Channels { get; set; }
+        public uint SamplesPerSec { get; set; }
+        public uint SampleSize { get; set; }
+        public int BitsPerSample { get; set; }
+
+        /// <summary>
+        /// True when the device is the analyzer's own transceiver hardware.
+        /// </summary>
+        public bool IsAudiTransceiver()
+        {
+            throw new NotImplementedException("[signal]");
+        }
+    }
+}
