@@ -170,70 +170,70 @@ namespace LORREVEX.AUDIOANALYZER
         public double PtoPAbsCh2 { get { return this.Value(ValueType.PtoPAbs, 1); } }
         public bool Filter1ActiveCh1 { get { return this.Options.Filters[0].ActiveCh1; } set { this.Options.Filters[0].ActiveCh1 = value; this.OnSettingChanged("Filter1ActiveCh1"); } }
         public bool Filter1ActiveCh2 { get { return this.Options.Filters[0].ActiveCh2; } set { this.Options.Filters[0].ActiveCh2 = value; this.OnSettingChanged("Filter1ActiveCh2"); } }
-        public string Filter1FilterType { get { return this.Options.Filters[0].FilterType; } set { this.Options.Filters[0].FilterType = value; this.OnSettingChanged("Filter1FilterType"); } }
+        public string Filter1FilterType { get { return this.Options.Filters[0].FilterType; } set { this.CheckName("Filter1FilterType", value); this.Options.Filters[0].FilterType = value; this.OnSettingChanged("Filter1FilterType"); } }
         public double Filter1FrequencyStart { get { return this.Options.Filters[0].FrequencyStart; } set { this.Options.Filters[0].FrequencyStart = value; this.OnSettingChanged("Filter1FrequencyStart"); } }
         public double Filter1FrequencyStop { get { return this.Options.Filters[0].FrequencyStop; } set { this.Options.Filters[0].FrequencyStop = value; this.OnSettingChanged("Filter1FrequencyStop"); } }
         public int Filter1FilterOrder { get { return this.Options.Filters[0].FilterOrder; } set { this.Options.Filters[0].FilterOrder = value; this.OnSettingChanged("Filter1FilterOrder"); } }
         public double Filter1Level { get { return this.Options.Filters[0].Level; } set { this.Options.Filters[0].Level = value; this.OnSettingChanged("Filter1Level"); } }
         public bool Filter2ActiveCh1 { get { return this.Options.Filters[1].ActiveCh1; } set { this.Options.Filters[1].ActiveCh1 = value; this.OnSettingChanged("Filter2ActiveCh1"); } }
         public bool Filter2ActiveCh2 { get { return this.Options.Filters[1].ActiveCh2; } set { this.Options.Filters[1].ActiveCh2 = value; this.OnSettingChanged("Filter2ActiveCh2"); } }
-        public string Filter2FilterType { get { return this.Options.Filters[1].FilterType; } set { this.Options.Filters[1].FilterType = value; this.OnSettingChanged("Filter2FilterType"); } }
+        public string Filter2FilterType { get { return this.Options.Filters[1].FilterType; } set { this.CheckName("Filter2FilterType", value); this.Options.Filters[1].FilterType = value; this.OnSettingChanged("Filter2FilterType"); } }
         public double Filter2FrequencyStart { get { return this.Options.Filters[1].FrequencyStart; } set { this.Options.Filters[1].FrequencyStart = value; this.OnSettingChanged("Filter2FrequencyStart"); } }
         public double Filter2FrequencyStop { get { return this.Options.Filters[1].FrequencyStop; } set { this.Options.Filters[1].FrequencyStop = value; this.OnSettingChanged("Filter2FrequencyStop"); } }
         public int Filter2FilterOrder { get { return this.Options.Filters[1].FilterOrder; } set { this.Options.Filters[1].FilterOrder = value; this.OnSettingChanged("Filter2FilterOrder"); } }
         public double Filter2Level { get { return this.Options.Filters[1].Level; } set { this.Options.Filters[1].Level = value; this.OnSettingChanged("Filter2Level"); } }
         public bool Filter3ActiveCh1 { get { return this.Options.Filters[2].ActiveCh1; } set { this.Options.Filters[2].ActiveCh1 = value; this.OnSettingChanged("Filter3ActiveCh1"); } }
         public bool Filter3ActiveCh2 { get { return this.Options.Filters[2].ActiveCh2; } set { this.Options.Filters[2].ActiveCh2 = value; this.OnSettingChanged("Filter3ActiveCh2"); } }
-        public string Filter3FilterType { get { return this.Options.Filters[2].FilterType; } set { this.Options.Filters[2].FilterType = value; this.OnSettingChanged("Filter3FilterType"); } }
+        public string Filter3FilterType { get { return this.Options.Filters[2].FilterType; } set { this.CheckName("Filter3FilterType", value); this.Options.Filters[2].FilterType = value; this.OnSettingChanged("Filter3FilterType"); } }
         public double Filter3FrequencyStart { get { return this.Options.Filters[2].FrequencyStart; } set { this.Options.Filters[2].FrequencyStart = value; this.OnSettingChanged("Filter3FrequencyStart"); } }
         public double Filter3FrequencyStop { get { return this.Options.Filters[2].FrequencyStop; } set { this.Options.Filters[2].FrequencyStop = value; this.OnSettingChanged("Filter3FrequencyStop"); } }
         public int Filter3FilterOrder { get { return this.Options.Filters[2].FilterOrder; } set { this.Options.Filters[2].FilterOrder = value; this.OnSettingChanged("Filter3FilterOrder"); } }
         public double Filter3Level { get { return this.Options.Filters[2].Level; } set { this.Options.Filters[2].Level = value; this.OnSettingChanged("Filter3Level"); } }
         public bool Filter4ActiveCh1 { get { return this.Options.Filters[3].ActiveCh1; } set { this.Options.Filters[3].ActiveCh1 = value; this.OnSettingChanged("Filter4ActiveCh1"); } }
         public bool Filter4ActiveCh2 { get { return this.Options.Filters[3].ActiveCh2; } set { this.Options.Filters[3].ActiveCh2 = value; this.OnSettingChanged("Filter4ActiveCh2"); } }
-        public string Filter4FilterType { get { return this.Options.Filters[3].FilterType; } set { this.Options.Filters[3].FilterType = value; this.OnSettingChanged("Filter4FilterType"); } }
+        public string Filter4FilterType { get { return this.Options.Filters[3].FilterType; } set { this.CheckName("Filter4FilterType", value); this.Options.Filters[3].FilterType = value; this.OnSettingChanged("Filter4FilterType"); } }
         public double Filter4FrequencyStart { get { return this.Options.Filters[3].FrequencyStart; } set { this.Options.Filters[3].FrequencyStart = value; this.OnSettingChanged("Filter4FrequencyStart"); } }
         public double Filter4FrequencyStop { get { return this.Options.Filters[3].FrequencyStop; } set { this.Options.Filters[3].FrequencyStop = value; this.OnSettingChanged("Filter4FrequencyStop"); } }
         public int Filter4FilterOrder { get { return this.Options.Filters[3].FilterOrder; } set { this.Options.Filters[3].FilterOrder = value; this.OnSettingChanged("Filter4FilterOrder"); } }
         public double Filter4Level { get { return this.Options.Filters[3].Level; } set { this.Options.Filters[3].Level = value; this.OnSettingChanged("Filter4Level"); } }
         public bool Filter5ActiveCh1 { get { return this.Options.Filters[4].ActiveCh1; } set { this.Options.Filters[4].ActiveCh1 = value; this.OnSettingChanged("Filter5ActiveCh1"); } }
         public bool Filter5ActiveCh2 { get { return this.Options.Filters[4].ActiveCh2; } set { this.Options.Filters[4].ActiveCh2 = value; this.OnSettingChanged("Filter5ActiveCh2"); } }
-        public string Filter5FilterType { get { return this.Options.Filters[4].FilterType; } set { this.Options.Filters[4].FilterType = value; this.OnSettingChanged("Filter5FilterType"); } }
+        public string Filter5FilterType { get { return this.Options.Filters[4].FilterType; } set { this.CheckName("Filter5FilterType", value); this.Options.Filters[4].FilterType = value; this.OnSettingChanged("Filter5FilterType"); } }
         public double Filter5FrequencyStart { get { return this.Options.Filters[4].FrequencyStart; } set { this.Options.Filters[4].FrequencyStart = value; this.OnSettingChanged("Filter5FrequencyStart"); } }
         public double Filter5FrequencyStop { get { return this.Options.Filters[4].FrequencyStop; } set { this.Options.Filters[4].FrequencyStop = value; this.OnSettingChanged("Filter5FrequencyStop"); } }
         public int Filter5FilterOrder { get { return this.Options.Filters[4].FilterOrder; } set { this.Options.Filters[4].FilterOrder = value; this.OnSettingChanged("Filter5FilterOrder"); } }
         public double Filter5Level { get { return this.Options.Filters[4].Level; } set { this.Options.Filters[4].Level = value; this.OnSettingChanged("Filter5Level"); } }
         public bool Filter6ActiveCh1 { get { return this.Options.Filters[5].ActiveCh1; } set { this.Options.Filters[5].ActiveCh1 = value; this.OnSettingChanged("Filter6ActiveCh1"); } }
         public bool Filter6ActiveCh2 { get { return this.Options.Filters[5].ActiveCh2; } set { this.Options.Filters[5].ActiveCh2 = value; this.OnSettingChanged("Filter6ActiveCh2"); } }
-        public string Filter6FilterType { get { return this.Options.Filters[5].FilterType; } set { this.Options.Filters[5].FilterType = value; this.OnSettingChanged("Filter6FilterType"); } }
+        public string Filter6FilterType { get { return this.Options.Filters[5].FilterType; } set { this.CheckName("Filter6FilterType", value); this.Options.Filters[5].FilterType = value; this.OnSettingChanged("Filter6FilterType"); } }
         public double Filter6FrequencyStart { get { return this.Options.Filters[5].FrequencyStart; } set { this.Options.Filters[5].FrequencyStart = value; this.OnSettingChanged("Filter6FrequencyStart"); } }
         public double Filter6FrequencyStop { get { return this.Options.Filters[5].FrequencyStop; } set { this.Options.Filters[5].FrequencyStop = value; this.OnSettingChanged("Filter6FrequencyStop"); } }
         public int Filter6FilterOrder { get { return this.Options.Filters[5].FilterOrder; } set { this.Options.Filters[5].FilterOrder = value; this.OnSettingChanged("Filter6FilterOrder"); } }
         public double Filter6Level { get { return this.Options.Filters[5].Level; } set { this.Options.Filters[5].Level = value; this.OnSettingChanged("Filter6Level"); } }
         public bool Filter7ActiveCh1 { get { return this.Options.Filters[6].ActiveCh1; } set { this.Options.Filters[6].ActiveCh1 = value; this.OnSettingChanged("Filter7ActiveCh1"); } }
         public bool Filter7ActiveCh2 { get { return this.Options.Filters[6].ActiveCh2; } set { this.Options.Filters[6].ActiveCh2 = value; this.OnSettingChanged("Filter7ActiveCh2"); } }
-        public string Filter7FilterType { get { return this.Options.Filters[6].FilterType; } set { this.Options.Filters[6].FilterType = value; this.OnSettingChanged("Filter7FilterType"); } }
+        public string Filter7FilterType { get { return this.Options.Filters[6].FilterType; } set { this.CheckName("Filter7FilterType", value); this.Options.Filters[6].FilterType = value; this.OnSettingChanged("Filter7FilterType"); } }
         public double Filter7FrequencyStart { get { return this.Options.Filters[6].FrequencyStart; } set { this.Options.Filters[6].FrequencyStart = value; this.OnSettingChanged("Filter7FrequencyStart"); } }
         public double Filter7FrequencyStop { get { return this.Options.Filters[6].FrequencyStop; } set { this.Options.Filters[6].FrequencyStop = value; this.OnSettingChanged("Filter7FrequencyStop"); } }
         public int Filter7FilterOrder { get { return this.Options.Filters[6].FilterOrder; } set { this.Options.Filters[6].FilterOrder = value; this.OnSettingChanged("Filter7FilterOrder"); } }
         public double Filter7Level { get { return this.Options.Filters[6].Level; } set { this.Options.Filters[6].Level = value; this.OnSettingChanged("Filter7Level"); } }
         public bool Filter8ActiveCh1 { get { return this.Options.Filters[7].ActiveCh1; } set { this.Options.Filters[7].ActiveCh1 = value; this.OnSettingChanged("Filter8ActiveCh1"); } }
         public bool Filter8ActiveCh2 { get { return this.Options.Filters[7].ActiveCh2; } set { this.Options.Filters[7].ActiveCh2 = value; this.OnSettingChanged("Filter8ActiveCh2"); } }
-        public string Filter8FilterType { get { return this.Options.Filters[7].FilterType; } set { this.Options.Filters[7].FilterType = value; this.OnSettingChanged("Filter8FilterType"); } }
+        public string Filter8FilterType { get { return this.Options.Filters[7].FilterType; } set { this.CheckName("Filter8FilterType", value); this.Options.Filters[7].FilterType = value; this.OnSettingChanged("Filter8FilterType"); } }
         public double Filter8FrequencyStart { get { return this.Options.Filters[7].FrequencyStart; } set { this.Options.Filters[7].FrequencyStart = value; this.OnSettingChanged("Filter8FrequencyStart"); } }
         public double Filter8FrequencyStop { get { return this.Options.Filters[7].FrequencyStop; } set { this.Options.Filters[7].FrequencyStop = value; this.OnSettingChanged("Filter8FrequencyStop"); } }
         public int Filter8FilterOrder { get { return this.Options.Filters[7].FilterOrder; } set { this.Options.Filters[7].FilterOrder = value; this.OnSettingChanged("Filter8FilterOrder"); } }
         public double Filter8Level { get { return this.Options.Filters[7].Level; } set { this.Options.Filters[7].Level = value; this.OnSettingChanged("Filter8Level"); } }
         public bool Filter9ActiveCh1 { get { return this.Options.Filters[8].ActiveCh1; } set { this.Options.Filters[8].ActiveCh1 = value; this.OnSettingChanged("Filter9ActiveCh1"); } }
         public bool Filter9ActiveCh2 { get { return this.Options.Filters[8].ActiveCh2; } set { this.Options.Filters[8].ActiveCh2 = value; this.OnSettingChanged("Filter9ActiveCh2"); } }
-        public string Filter9FilterType { get { return this.Options.Filters[8].FilterType; } set { this.Options.Filters[8].FilterType = value; this.OnSettingChanged("Filter9FilterType"); } }
+        public string Filter9FilterType { get { return this.Options.Filters[8].FilterType; } set { this.CheckName("Filter9FilterType", value); this.Options.Filters[8].FilterType = value; this.OnSettingChanged("Filter9FilterType"); } }
         public double Filter9FrequencyStart { get { return this.Options.Filters[8].FrequencyStart; } set { this.Options.Filters[8].FrequencyStart = value; this.OnSettingChanged("Filter9FrequencyStart"); } }
         public double Filter9FrequencyStop { get { return this.Options.Filters[8].FrequencyStop; } set { this.Options.Filters[8].FrequencyStop = value; this.OnSettingChanged("Filter9FrequencyStop"); } }
         public int Filter9FilterOrder { get { return this.Options.Filters[8].FilterOrder; } set { this.Options.Filters[8].FilterOrder = value; this.OnSettingChanged("Filter9FilterOrder"); } }
         public double Filter9Level { get { return this.Options.Filters[8].Level; } set { this.Options.Filters[8].Level = value; this.OnSettingChanged("Filter9Level"); } }
         public bool Filter10ActiveCh1 { get { return this.Options.Filters[9].ActiveCh1; } set { this.Options.Filters[9].ActiveCh1 = value; this.OnSettingChanged("Filter10ActiveCh1"); } }
         public bool Filter10ActiveCh2 { get { return this.Options.Filters[9].ActiveCh2; } set { this.Options.Filters[9].ActiveCh2 = value; this.OnSettingChanged("Filter10ActiveCh2"); } }
-        public string Filter10FilterType { get { return this.Options.Filters[9].FilterType; } set { this.Options.Filters[9].FilterType = value; this.OnSettingChanged("Filter10FilterType"); } }
+        public string Filter10FilterType { get { return this.Options.Filters[9].FilterType; } set { this.CheckName("Filter10FilterType", value); this.Options.Filters[9].FilterType = value; this.OnSettingChanged("Filter10FilterType"); } }
         public double Filter10FrequencyStart { get { return this.Options.Filters[9].FrequencyStart; } set { this.Options.Filters[9].FrequencyStart = value; this.OnSettingChanged("Filter10FrequencyStart"); } }
         public double Filter10FrequencyStop { get { return this.Options.Filters[9].FrequencyStop; } set { this.Options.Filters[9].FrequencyStop = value; this.OnSettingChanged("Filter10FrequencyStop"); } }
         public int Filter10FilterOrder { get { return this.Options.Filters[9].FilterOrder; } set { this.Options.Filters[9].FilterOrder = value; this.OnSettingChanged("Filter10FilterOrder"); } }
@@ -246,10 +246,10 @@ namespace LORREVEX.AUDIOANALYZER
         public double WindowSize { get { return this.Options.WindowSize; } set { this.Options.WindowSize = value; this.OnSettingChanged("WindowSize"); } }
         public uint InputSampleRate { get { return this.Options.InputSampleRate; } set { this.Options.InputSampleRate = value; this.OnSettingChanged("InputSampleRate"); } }
         public int InputBitsPerSample { get { return this.Options.InputBitsPerSample; } set { this.Options.InputBitsPerSample = value; this.OnSettingChanged("InputBitsPerSample"); } }
-        public string InputFFTWindowType { get { return this.Options.InputFFTWindowType; } set { this.Options.InputFFTWindowType = value; this.OnSettingChanged("InputFFTWindowType"); } }
+        public string InputFFTWindowType { get { return this.Options.InputFFTWindowType; } set { this.CheckName("InputFFTWindowType", value); this.Options.InputFFTWindowType = value; this.OnSettingChanged("InputFFTWindowType"); } }
         public bool Generator1ActiveCh1 { get { return this.Options.Generators[0].ActiveCh1; } set { this.Options.Generators[0].ActiveCh1 = value; this.OnSettingChanged("Generator1ActiveCh1"); } }
         public bool Generator1ActiveCh2 { get { return this.Options.Generators[0].ActiveCh2; } set { this.Options.Generators[0].ActiveCh2 = value; this.OnSettingChanged("Generator1ActiveCh2"); } }
-        public string Generator1WaveForm { get { return this.Options.Generators[0].WaveForm; } set { this.Options.Generators[0].WaveForm = value; this.OnSettingChanged("Generator1WaveForm"); } }
+        public string Generator1WaveForm { get { return this.Options.Generators[0].WaveForm; } set { this.CheckName("Generator1WaveForm", value); this.Options.Generators[0].WaveForm = value; this.OnSettingChanged("Generator1WaveForm"); } }
         public double Generator1Frequency { get { return this.Options.Generators[0].Frequency; } set { this.Options.Generators[0].Frequency = value; this.OnSettingChanged("Generator1Frequency"); } }
         public double Generator1FrequencyStart { get { return this.Options.Generators[0].FrequencyStart; } set { this.Options.Generators[0].FrequencyStart = value; this.OnSettingChanged("Generator1FrequencyStart"); } }
         public double Generator1FrequencyStop { get { return this.Options.Generators[0].FrequencyStop; } set { this.Options.Generators[0].FrequencyStop = value; this.OnSettingChanged("Generator1FrequencyStop"); } }
@@ -258,11 +258,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator1AmplitudeRMS { get { return this.GetAmplitudeRMS(0); } set { this.SetAmplitudeRMS(0, value); } }
         public double Generator1PhaseCh1 { get { return this.Options.Generators[0].PhaseCh1; } set { this.Options.Generators[0].PhaseCh1 = value; this.OnSettingChanged("Generator1PhaseCh1"); } }
         public double Generator1PhaseCh2 { get { return this.Options.Generators[0].PhaseCh2; } set { this.Options.Generators[0].PhaseCh2 = value; this.OnSettingChanged("Generator1PhaseCh2"); } }
-        public string Generator1ModulationForm { get { return this.Options.Generators[0].ModulationForm; } set { this.Options.Generators[0].ModulationForm = value; this.OnSettingChanged("Generator1ModulationForm"); } }
+        public string Generator1ModulationForm { get { return this.Options.Generators[0].ModulationForm; } set { this.CheckName("Generator1ModulationForm", value); this.Options.Generators[0].ModulationForm = value; this.OnSettingChanged("Generator1ModulationForm"); } }
         public int Generator1ModulationIndex { get { return this.Options.Generators[0].ModulationIndex; } set { this.Options.Generators[0].ModulationIndex = value; this.OnSettingChanged("Generator1ModulationIndex"); } }
         public bool Generator2ActiveCh1 { get { return this.Options.Generators[1].ActiveCh1; } set { this.Options.Generators[1].ActiveCh1 = value; this.OnSettingChanged("Generator2ActiveCh1"); } }
         public bool Generator2ActiveCh2 { get { return this.Options.Generators[1].ActiveCh2; } set { this.Options.Generators[1].ActiveCh2 = value; this.OnSettingChanged("Generator2ActiveCh2"); } }
-        public string Generator2WaveForm { get { return this.Options.Generators[1].WaveForm; } set { this.Options.Generators[1].WaveForm = value; this.OnSettingChanged("Generator2WaveForm"); } }
+        public string Generator2WaveForm { get { return this.Options.Generators[1].WaveForm; } set { this.CheckName("Generator2WaveForm", value); this.Options.Generators[1].WaveForm = value; this.OnSettingChanged("Generator2WaveForm"); } }
         public double Generator2Frequency { get { return this.Options.Generators[1].Frequency; } set { this.Options.Generators[1].Frequency = value; this.OnSettingChanged("Generator2Frequency"); } }
         public double Generator2FrequencyStart { get { return this.Options.Generators[1].FrequencyStart; } set { this.Options.Generators[1].FrequencyStart = value; this.OnSettingChanged("Generator2FrequencyStart"); } }
         public double Generator2FrequencyStop { get { return this.Options.Generators[1].FrequencyStop; } set { this.Options.Generators[1].FrequencyStop = value; this.OnSettingChanged("Generator2FrequencyStop"); } }
@@ -271,11 +271,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator2AmplitudeRMS { get { return this.GetAmplitudeRMS(1); } set { this.SetAmplitudeRMS(1, value); } }
         public double Generator2PhaseCh1 { get { return this.Options.Generators[1].PhaseCh1; } set { this.Options.Generators[1].PhaseCh1 = value; this.OnSettingChanged("Generator2PhaseCh1"); } }
         public double Generator2PhaseCh2 { get { return this.Options.Generators[1].PhaseCh2; } set { this.Options.Generators[1].PhaseCh2 = value; this.OnSettingChanged("Generator2PhaseCh2"); } }
-        public string Generator2ModulationForm { get { return this.Options.Generators[1].ModulationForm; } set { this.Options.Generators[1].ModulationForm = value; this.OnSettingChanged("Generator2ModulationForm"); } }
+        public string Generator2ModulationForm { get { return this.Options.Generators[1].ModulationForm; } set { this.CheckName("Generator2ModulationForm", value); this.Options.Generators[1].ModulationForm = value; this.OnSettingChanged("Generator2ModulationForm"); } }
         public int Generator2ModulationIndex { get { return this.Options.Generators[1].ModulationIndex; } set { this.Options.Generators[1].ModulationIndex = value; this.OnSettingChanged("Generator2ModulationIndex"); } }
         public bool Generator3ActiveCh1 { get { return this.Options.Generators[2].ActiveCh1; } set { this.Options.Generators[2].ActiveCh1 = value; this.OnSettingChanged("Generator3ActiveCh1"); } }
         public bool Generator3ActiveCh2 { get { return this.Options.Generators[2].ActiveCh2; } set { this.Options.Generators[2].ActiveCh2 = value; this.OnSettingChanged("Generator3ActiveCh2"); } }
-        public string Generator3WaveForm { get { return this.Options.Generators[2].WaveForm; } set { this.Options.Generators[2].WaveForm = value; this.OnSettingChanged("Generator3WaveForm"); } }
+        public string Generator3WaveForm { get { return this.Options.Generators[2].WaveForm; } set { this.CheckName("Generator3WaveForm", value); this.Options.Generators[2].WaveForm = value; this.OnSettingChanged("Generator3WaveForm"); } }
         public double Generator3Frequency { get { return this.Options.Generators[2].Frequency; } set { this.Options.Generators[2].Frequency = value; this.OnSettingChanged("Generator3Frequency"); } }
         public double Generator3FrequencyStart { get { return this.Options.Generators[2].FrequencyStart; } set { this.Options.Generators[2].FrequencyStart = value; this.OnSettingChanged("Generator3FrequencyStart"); } }
         public double Generator3FrequencyStop { get { return this.Options.Generators[2].FrequencyStop; } set { this.Options.Generators[2].FrequencyStop = value; this.OnSettingChanged("Generator3FrequencyStop"); } }
@@ -284,11 +284,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator3AmplitudeRMS { get { return this.GetAmplitudeRMS(2); } set { this.SetAmplitudeRMS(2, value); } }
         public double Generator3PhaseCh1 { get { return this.Options.Generators[2].PhaseCh1; } set { this.Options.Generators[2].PhaseCh1 = value; this.OnSettingChanged("Generator3PhaseCh1"); } }
         public double Generator3PhaseCh2 { get { return this.Options.Generators[2].PhaseCh2; } set { this.Options.Generators[2].PhaseCh2 = value; this.OnSettingChanged("Generator3PhaseCh2"); } }
-        public string Generator3ModulationForm { get { return this.Options.Generators[2].ModulationForm; } set { this.Options.Generators[2].ModulationForm = value; this.OnSettingChanged("Generator3ModulationForm"); } }
+        public string Generator3ModulationForm { get { return this.Options.Generators[2].ModulationForm; } set { this.CheckName("Generator3ModulationForm", value); this.Options.Generators[2].ModulationForm = value; this.OnSettingChanged("Generator3ModulationForm"); } }
         public int Generator3ModulationIndex { get { return this.Options.Generators[2].ModulationIndex; } set { this.Options.Generators[2].ModulationIndex = value; this.OnSettingChanged("Generator3ModulationIndex"); } }
         public bool Generator4ActiveCh1 { get { return this.Options.Generators[3].ActiveCh1; } set { this.Options.Generators[3].ActiveCh1 = value; this.OnSettingChanged("Generator4ActiveCh1"); } }
         public bool Generator4ActiveCh2 { get { return this.Options.Generators[3].ActiveCh2; } set { this.Options.Generators[3].ActiveCh2 = value; this.OnSettingChanged("Generator4ActiveCh2"); } }
-        public string Generator4WaveForm { get { return this.Options.Generators[3].WaveForm; } set { this.Options.Generators[3].WaveForm = value; this.OnSettingChanged("Generator4WaveForm"); } }
+        public string Generator4WaveForm { get { return this.Options.Generators[3].WaveForm; } set { this.CheckName("Generator4WaveForm", value); this.Options.Generators[3].WaveForm = value; this.OnSettingChanged("Generator4WaveForm"); } }
         public double Generator4Frequency { get { return this.Options.Generators[3].Frequency; } set { this.Options.Generators[3].Frequency = value; this.OnSettingChanged("Generator4Frequency"); } }
         public double Generator4FrequencyStart { get { return this.Options.Generators[3].FrequencyStart; } set { this.Options.Generators[3].FrequencyStart = value; this.OnSettingChanged("Generator4FrequencyStart"); } }
         public double Generator4FrequencyStop { get { return this.Options.Generators[3].FrequencyStop; } set { this.Options.Generators[3].FrequencyStop = value; this.OnSettingChanged("Generator4FrequencyStop"); } }
@@ -297,11 +297,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator4AmplitudeRMS { get { return this.GetAmplitudeRMS(3); } set { this.SetAmplitudeRMS(3, value); } }
         public double Generator4PhaseCh1 { get { return this.Options.Generators[3].PhaseCh1; } set { this.Options.Generators[3].PhaseCh1 = value; this.OnSettingChanged("Generator4PhaseCh1"); } }
         public double Generator4PhaseCh2 { get { return this.Options.Generators[3].PhaseCh2; } set { this.Options.Generators[3].PhaseCh2 = value; this.OnSettingChanged("Generator4PhaseCh2"); } }
-        public string Generator4ModulationForm { get { return this.Options.Generators[3].ModulationForm; } set { this.Options.Generators[3].ModulationForm = value; this.OnSettingChanged("Generator4ModulationForm"); } }
+        public string Generator4ModulationForm { get { return this.Options.Generators[3].ModulationForm; } set { this.CheckName("Generator4ModulationForm", value); this.Options.Generators[3].ModulationForm = value; this.OnSettingChanged("Generator4ModulationForm"); } }
         public int Generator4ModulationIndex { get { return this.Options.Generators[3].ModulationIndex; } set { this.Options.Generators[3].ModulationIndex = value; this.OnSettingChanged("Generator4ModulationIndex"); } }
         public bool Generator5ActiveCh1 { get { return this.Options.Generators[4].ActiveCh1; } set { this.Options.Generators[4].ActiveCh1 = value; this.OnSettingChanged("Generator5ActiveCh1"); } }
         public bool Generator5ActiveCh2 { get { return this.Options.Generators[4].ActiveCh2; } set { this.Options.Generators[4].ActiveCh2 = value; this.OnSettingChanged("Generator5ActiveCh2"); } }
-        public string Generator5WaveForm { get { return this.Options.Generators[4].WaveForm; } set { this.Options.Generators[4].WaveForm = value; this.OnSettingChanged("Generator5WaveForm"); } }
+        public string Generator5WaveForm { get { return this.Options.Generators[4].WaveForm; } set { this.CheckName("Generator5WaveForm", value); this.Options.Generators[4].WaveForm = value; this.OnSettingChanged("Generator5WaveForm"); } }
         public double Generator5Frequency { get { return this.Options.Generators[4].Frequency; } set { this.Options.Generators[4].Frequency = value; this.OnSettingChanged("Generator5Frequency"); } }
         public double Generator5FrequencyStart { get { return this.Options.Generators[4].FrequencyStart; } set { this.Options.Generators[4].FrequencyStart = value; this.OnSettingChanged("Generator5FrequencyStart"); } }
         public double Generator5FrequencyStop { get { return this.Options.Generators[4].FrequencyStop; } set { this.Options.Generators[4].FrequencyStop = value; this.OnSettingChanged("Generator5FrequencyStop"); } }
@@ -310,11 +310,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator5AmplitudeRMS { get { return this.GetAmplitudeRMS(4); } set { this.SetAmplitudeRMS(4, value); } }
         public double Generator5PhaseCh1 { get { return this.Options.Generators[4].PhaseCh1; } set { this.Options.Generators[4].PhaseCh1 = value; this.OnSettingChanged("Generator5PhaseCh1"); } }
         public double Generator5PhaseCh2 { get { return this.Options.Generators[4].PhaseCh2; } set { this.Options.Generators[4].PhaseCh2 = value; this.OnSettingChanged("Generator5PhaseCh2"); } }
-        public string Generator5ModulationForm { get { return this.Options.Generators[4].ModulationForm; } set { this.Options.Generators[4].ModulationForm = value; this.OnSettingChanged("Generator5ModulationForm"); } }
+        public string Generator5ModulationForm { get { return this.Options.Generators[4].ModulationForm; } set { this.CheckName("Generator5ModulationForm", value); this.Options.Generators[4].ModulationForm = value; this.OnSettingChanged("Generator5ModulationForm"); } }
         public int Generator5ModulationIndex { get { return this.Options.Generators[4].ModulationIndex; } set { this.Options.Generators[4].ModulationIndex = value; this.OnSettingChanged("Generator5ModulationIndex"); } }
         public bool Generator6ActiveCh1 { get { return this.Options.Generators[5].ActiveCh1; } set { this.Options.Generators[5].ActiveCh1 = value; this.OnSettingChanged("Generator6ActiveCh1"); } }
         public bool Generator6ActiveCh2 { get { return this.Options.Generators[5].ActiveCh2; } set { this.Options.Generators[5].ActiveCh2 = value; this.OnSettingChanged("Generator6ActiveCh2"); } }
-        public string Generator6WaveForm { get { return this.Options.Generators[5].WaveForm; } set { this.Options.Generators[5].WaveForm = value; this.OnSettingChanged("Generator6WaveForm"); } }
+        public string Generator6WaveForm { get { return this.Options.Generators[5].WaveForm; } set { this.CheckName("Generator6WaveForm", value); this.Options.Generators[5].WaveForm = value; this.OnSettingChanged("Generator6WaveForm"); } }
         public double Generator6Frequency { get { return this.Options.Generators[5].Frequency; } set { this.Options.Generators[5].Frequency = value; this.OnSettingChanged("Generator6Frequency"); } }
         public double Generator6FrequencyStart { get { return this.Options.Generators[5].FrequencyStart; } set { this.Options.Generators[5].FrequencyStart = value; this.OnSettingChanged("Generator6FrequencyStart"); } }
         public double Generator6FrequencyStop { get { return this.Options.Generators[5].FrequencyStop; } set { this.Options.Generators[5].FrequencyStop = value; this.OnSettingChanged("Generator6FrequencyStop"); } }
@@ -323,11 +323,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator6AmplitudeRMS { get { return this.GetAmplitudeRMS(5); } set { this.SetAmplitudeRMS(5, value); } }
         public double Generator6PhaseCh1 { get { return this.Options.Generators[5].PhaseCh1; } set { this.Options.Generators[5].PhaseCh1 = value; this.OnSettingChanged("Generator6PhaseCh1"); } }
         public double Generator6PhaseCh2 { get { return this.Options.Generators[5].PhaseCh2; } set { this.Options.Generators[5].PhaseCh2 = value; this.OnSettingChanged("Generator6PhaseCh2"); } }
-        public string Generator6ModulationForm { get { return this.Options.Generators[5].ModulationForm; } set { this.Options.Generators[5].ModulationForm = value; this.OnSettingChanged("Generator6ModulationForm"); } }
+        public string Generator6ModulationForm { get { return this.Options.Generators[5].ModulationForm; } set { this.CheckName("Generator6ModulationForm", value); this.Options.Generators[5].ModulationForm = value; this.OnSettingChanged("Generator6ModulationForm"); } }
         public int Generator6ModulationIndex { get { return this.Options.Generators[5].ModulationIndex; } set { this.Options.Generators[5].ModulationIndex = value; this.OnSettingChanged("Generator6ModulationIndex"); } }
         public bool Generator7ActiveCh1 { get { return this.Options.Generators[6].ActiveCh1; } set { this.Options.Generators[6].ActiveCh1 = value; this.OnSettingChanged("Generator7ActiveCh1"); } }
         public bool Generator7ActiveCh2 { get { return this.Options.Generators[6].ActiveCh2; } set { this.Options.Generators[6].ActiveCh2 = value; this.OnSettingChanged("Generator7ActiveCh2"); } }
-        public string Generator7WaveForm { get { return this.Options.Generators[6].WaveForm; } set { this.Options.Generators[6].WaveForm = value; this.OnSettingChanged("Generator7WaveForm"); } }
+        public string Generator7WaveForm { get { return this.Options.Generators[6].WaveForm; } set { this.CheckName("Generator7WaveForm", value); this.Options.Generators[6].WaveForm = value; this.OnSettingChanged("Generator7WaveForm"); } }
         public double Generator7Frequency { get { return this.Options.Generators[6].Frequency; } set { this.Options.Generators[6].Frequency = value; this.OnSettingChanged("Generator7Frequency"); } }
         public double Generator7FrequencyStart { get { return this.Options.Generators[6].FrequencyStart; } set { this.Options.Generators[6].FrequencyStart = value; this.OnSettingChanged("Generator7FrequencyStart"); } }
         public double Generator7FrequencyStop { get { return this.Options.Generators[6].FrequencyStop; } set { this.Options.Generators[6].FrequencyStop = value; this.OnSettingChanged("Generator7FrequencyStop"); } }
@@ -336,11 +336,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator7AmplitudeRMS { get { return this.GetAmplitudeRMS(6); } set { this.SetAmplitudeRMS(6, value); } }
         public double Generator7PhaseCh1 { get { return this.Options.Generators[6].PhaseCh1; } set { this.Options.Generators[6].PhaseCh1 = value; this.OnSettingChanged("Generator7PhaseCh1"); } }
         public double Generator7PhaseCh2 { get { return this.Options.Generators[6].PhaseCh2; } set { this.Options.Generators[6].PhaseCh2 = value; this.OnSettingChanged("Generator7PhaseCh2"); } }
-        public string Generator7ModulationForm { get { return this.Options.Generators[6].ModulationForm; } set { this.Options.Generators[6].ModulationForm = value; this.OnSettingChanged("Generator7ModulationForm"); } }
+        public string Generator7ModulationForm { get { return this.Options.Generators[6].ModulationForm; } set { this.CheckName("Generator7ModulationForm", value); this.Options.Generators[6].ModulationForm = value; this.OnSettingChanged("Generator7ModulationForm"); } }
         public int Generator7ModulationIndex { get { return this.Options.Generators[6].ModulationIndex; } set { this.Options.Generators[6].ModulationIndex = value; this.OnSettingChanged("Generator7ModulationIndex"); } }
         public bool Generator8ActiveCh1 { get { return this.Options.Generators[7].ActiveCh1; } set { this.Options.Generators[7].ActiveCh1 = value; this.OnSettingChanged("Generator8ActiveCh1"); } }
         public bool Generator8ActiveCh2 { get { return this.Options.Generators[7].ActiveCh2; } set { this.Options.Generators[7].ActiveCh2 = value; this.OnSettingChanged("Generator8ActiveCh2"); } }
-        public string Generator8WaveForm { get { return this.Options.Generators[7].WaveForm; } set { this.Options.Generators[7].WaveForm = value; this.OnSettingChanged("Generator8WaveForm"); } }
+        public string Generator8WaveForm { get { return this.Options.Generators[7].WaveForm; } set { this.CheckName("Generator8WaveForm", value); this.Options.Generators[7].WaveForm = value; this.OnSettingChanged("Generator8WaveForm"); } }
         public double Generator8Frequency { get { return this.Options.Generators[7].Frequency; } set { this.Options.Generators[7].Frequency = value; this.OnSettingChanged("Generator8Frequency"); } }
         public double Generator8FrequencyStart { get { return this.Options.Generators[7].FrequencyStart; } set { this.Options.Generators[7].FrequencyStart = value; this.OnSettingChanged("Generator8FrequencyStart"); } }
         public double Generator8FrequencyStop { get { return this.Options.Generators[7].FrequencyStop; } set { this.Options.Generators[7].FrequencyStop = value; this.OnSettingChanged("Generator8FrequencyStop"); } }
@@ -349,11 +349,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator8AmplitudeRMS { get { return this.GetAmplitudeRMS(7); } set { this.SetAmplitudeRMS(7, value); } }
         public double Generator8PhaseCh1 { get { return this.Options.Generators[7].PhaseCh1; } set { this.Options.Generators[7].PhaseCh1 = value; this.OnSettingChanged("Generator8PhaseCh1"); } }
         public double Generator8PhaseCh2 { get { return this.Options.Generators[7].PhaseCh2; } set { this.Options.Generators[7].PhaseCh2 = value; this.OnSettingChanged("Generator8PhaseCh2"); } }
-        public string Generator8ModulationForm { get { return this.Options.Generators[7].ModulationForm; } set { this.Options.Generators[7].ModulationForm = value; this.OnSettingChanged("Generator8ModulationForm"); } }
+        public string Generator8ModulationForm { get { return this.Options.Generators[7].ModulationForm; } set { this.CheckName("Generator8ModulationForm", value); this.Options.Generators[7].ModulationForm = value; this.OnSettingChanged("Generator8ModulationForm"); } }
         public int Generator8ModulationIndex { get { return this.Options.Generators[7].ModulationIndex; } set { this.Options.Generators[7].ModulationIndex = value; this.OnSettingChanged("Generator8ModulationIndex"); } }
         public bool Generator9ActiveCh1 { get { return this.Options.Generators[8].ActiveCh1; } set { this.Options.Generators[8].ActiveCh1 = value; this.OnSettingChanged("Generator9ActiveCh1"); } }
         public bool Generator9ActiveCh2 { get { return this.Options.Generators[8].ActiveCh2; } set { this.Options.Generators[8].ActiveCh2 = value; this.OnSettingChanged("Generator9ActiveCh2"); } }
-        public string Generator9WaveForm { get { return this.Options.Generators[8].WaveForm; } set { this.Options.Generators[8].WaveForm = value; this.OnSettingChanged("Generator9WaveForm"); } }
+        public string Generator9WaveForm { get { return this.Options.Generators[8].WaveForm; } set { this.CheckName("Generator9WaveForm", value); this.Options.Generators[8].WaveForm = value; this.OnSettingChanged("Generator9WaveForm"); } }
         public double Generator9Frequency { get { return this.Options.Generators[8].Frequency; } set { this.Options.Generators[8].Frequency = value; this.OnSettingChanged("Generator9Frequency"); } }
         public double Generator9FrequencyStart { get { return this.Options.Generators[8].FrequencyStart; } set { this.Options.Generators[8].FrequencyStart = value; this.OnSettingChanged("Generator9FrequencyStart"); } }
         public double Generator9FrequencyStop { get { return this.Options.Generators[8].FrequencyStop; } set { this.Options.Generators[8].FrequencyStop = value; this.OnSettingChanged("Generator9FrequencyStop"); } }
@@ -362,11 +362,11 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator9AmplitudeRMS { get { return this.GetAmplitudeRMS(8); } set { this.SetAmplitudeRMS(8, value); } }
         public double Generator9PhaseCh1 { get { return this.Options.Generators[8].PhaseCh1; } set { this.Options.Generators[8].PhaseCh1 = value; this.OnSettingChanged("Generator9PhaseCh1"); } }
         public double Generator9PhaseCh2 { get { return this.Options.Generators[8].PhaseCh2; } set { this.Options.Generators[8].PhaseCh2 = value; this.OnSettingChanged("Generator9PhaseCh2"); } }
-        public string Generator9ModulationForm { get { return this.Options.Generators[8].ModulationForm; } set { this.Options.Generators[8].ModulationForm = value; this.OnSettingChanged("Generator9ModulationForm"); } }
+        public string Generator9ModulationForm { get { return this.Options.Generators[8].ModulationForm; } set { this.CheckName("Generator9ModulationForm", value); this.Options.Generators[8].ModulationForm = value; this.OnSettingChanged("Generator9ModulationForm"); } }
         public int Generator9ModulationIndex { get { return this.Options.Generators[8].ModulationIndex; } set { this.Options.Generators[8].ModulationIndex = value; this.OnSettingChanged("Generator9ModulationIndex"); } }
         public bool Generator10ActiveCh1 { get { return this.Options.Generators[9].ActiveCh1; } set { this.Options.Generators[9].ActiveCh1 = value; this.OnSettingChanged("Generator10ActiveCh1"); } }
         public bool Generator10ActiveCh2 { get { return this.Options.Generators[9].ActiveCh2; } set { this.Options.Generators[9].ActiveCh2 = value; this.OnSettingChanged("Generator10ActiveCh2"); } }
-        public string Generator10WaveForm { get { return this.Options.Generators[9].WaveForm; } set { this.Options.Generators[9].WaveForm = value; this.OnSettingChanged("Generator10WaveForm"); } }
+        public string Generator10WaveForm { get { return this.Options.Generators[9].WaveForm; } set { this.CheckName("Generator10WaveForm", value); this.Options.Generators[9].WaveForm = value; this.OnSettingChanged("Generator10WaveForm"); } }
         public double Generator10Frequency { get { return this.Options.Generators[9].Frequency; } set { this.Options.Generators[9].Frequency = value; this.OnSettingChanged("Generator10Frequency"); } }
         public double Generator10FrequencyStart { get { return this.Options.Generators[9].FrequencyStart; } set { this.Options.Generators[9].FrequencyStart = value; this.OnSettingChanged("Generator10FrequencyStart"); } }
         public double Generator10FrequencyStop { get { return this.Options.Generators[9].FrequencyStop; } set { this.Options.Generators[9].FrequencyStop = value; this.OnSettingChanged("Generator10FrequencyStop"); } }
@@ -375,7 +375,7 @@ namespace LORREVEX.AUDIOANALYZER
         public double Generator10AmplitudeRMS { get { return this.GetAmplitudeRMS(9); } set { this.SetAmplitudeRMS(9, value); } }
         public double Generator10PhaseCh1 { get { return this.Options.Generators[9].PhaseCh1; } set { this.Options.Generators[9].PhaseCh1 = value; this.OnSettingChanged("Generator10PhaseCh1"); } }
         public double Generator10PhaseCh2 { get { return this.Options.Generators[9].PhaseCh2; } set { this.Options.Generators[9].PhaseCh2 = value; this.OnSettingChanged("Generator10PhaseCh2"); } }
-        public string Generator10ModulationForm { get { return this.Options.Generators[9].ModulationForm; } set { this.Options.Generators[9].ModulationForm = value; this.OnSettingChanged("Generator10ModulationForm"); } }
+        public string Generator10ModulationForm { get { return this.Options.Generators[9].ModulationForm; } set { this.CheckName("Generator10ModulationForm", value); this.Options.Generators[9].ModulationForm = value; this.OnSettingChanged("Generator10ModulationForm"); } }
         public int Generator10ModulationIndex { get { return this.Options.Generators[9].ModulationIndex; } set { this.Options.Generators[9].ModulationIndex = value; this.OnSettingChanged("Generator10ModulationIndex"); } }
         public int AudioGainCOMPort { get { return this.Options.AudioGainCOMPort; } set { this.Options.AudioGainCOMPort = value; this.OnSettingChanged("AudioGainCOMPort"); } }
         public bool AudioGainActive { get { return this.Options.AudioGainActive; } set { this.Options.AudioGainActive = value; this.OnSettingChanged("AudioGainActive"); } }
@@ -397,7 +397,7 @@ namespace LORREVEX.AUDIOANALYZER
         public int OutputBitsPerSample { get { return this.Options.OutputBitsPerSample; } set { this.Options.OutputBitsPerSample = value; this.OnSettingChanged("OutputBitsPerSample"); } }
         public bool SweepActiveCh1 { get { return this.Options.SweepActiveCh1; } set { this.Options.SweepActiveCh1 = value; this.OnSettingChanged("SweepActiveCh1"); } }
         public bool SweepActiveCh2 { get { return this.Options.SweepActiveCh2; } set { this.Options.SweepActiveCh2 = value; this.OnSettingChanged("SweepActiveCh2"); } }
-        public string SweepWaveForm { get { return this.Options.SweepWaveForm; } set { this.Options.SweepWaveForm = value; this.OnSettingChanged("SweepWaveForm"); } }
+        public string SweepWaveForm { get { return this.Options.SweepWaveForm; } set { this.CheckName("SweepWaveForm", value); this.Options.SweepWaveForm = value; this.OnSettingChanged("SweepWaveForm"); } }
         public double SweepFrequencyStart { get { return this.Options.SweepFrequencyStart; } set { this.Options.SweepFrequencyStart = value; this.OnSettingChanged("SweepFrequencyStart"); } }
         public double SweepFrequencyStop { get { return this.Options.SweepFrequencyStop; } set { this.Options.SweepFrequencyStop = value; this.OnSettingChanged("SweepFrequencyStop"); } }
         public double SweepAmplitudeStartVolt { get { return this.Options.SweepAmplitudeStartVolt; } set { this.Options.SweepAmplitudeStartVolt = value; this.OnSettingChanged("SweepAmplitudeStartVolt"); } }

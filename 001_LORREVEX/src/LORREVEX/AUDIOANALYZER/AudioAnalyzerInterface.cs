@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -78,7 +79,29 @@ namespace LORREVEX.AUDIOANALYZER
         /// </summary>
         private void OnSettingChanged(string name)
         {
-            throw new NotImplementedException("[signal]");
+            if (name.StartsWith("Input") && this.InputRun)
+            {
+                this.Run(() => { this.form.Input.SetRun(false); this.form.Input.SetRun(true); });
+            }
+            else if (name.StartsWith("OutputMixer") || name == "OutputSampleRate")
+            {
+                this.Run(() => this.form.Output.SetRun(this.form.Output.Running));
+            }
+        }
+
+        /// <summary>
+        /// Refuses a name that the setting does not offer.
+        /// </summary>
+        private void CheckName(string setting, string value)
+        {
+            string[] names = setting.EndsWith("WaveForm") ? LORREVEX.Modules.Output.WaveForms
+                : setting.EndsWith("ModulationForm") ? LORREVEX.Modules.Output.ModulationForms
+                : setting.EndsWith("FilterType") ? LORREVEX.Modules.Input.FilterTypes
+                : LORREVEX.Modules.Input.FFTWindowTypes;
+            if (Array.IndexOf(names, value) < 0)
+            {
+                throw new Exception("Invalid " + setting + ": " + value);
+            }
         }
 
         #region readings
@@ -120,12 +143,57 @@ namespace LORREVEX.AUDIOANALYZER
 
         public double[,] GetRealData()
         {
-            throw new NotImplementedException("[signal]");
+            double[] ch1 = this.DataCh1, ch2 = this.DataCh2;
+            double[,] data = new double[2, ch1.Length];
+            for (int i = 0; i < ch1.Length; i++)
+            {
+                data[0, i] = ch1[i];
+                data[1, i] = ch2[i];
+            }
+            return data;
         }
 
+        /// <summary>
+        /// Reads fresh values until minCount readings in a row lie within minimum..maximum and
+        /// within tolerance of each other; gives their mean (getAvarage) or the last of them, or
+        /// -999999999 when maxCount readings do not settle.
+        /// </summary>
         public double GetStabValue(ValueType valueType, int channel, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
         {
-            throw new NotImplementedException("[analysis]");
+            System.Collections.Generic.List<double> row = new System.Collections.Generic.List<double>();
+            bool wasRunning = this.InputRun;
+            this.WaitReset();
+            this.InputRun = true;
+            try
+            {
+                for (int reading = 0; reading < maxCount; reading++)
+                {
+                    if (!this.Wait(true, true))
+                    {
+                        throw new Exception("Internal single handling error");
+                    }
+                    double value = this.Value(valueType, channel);
+                    if (value < minimum || value > maximum)
+                    {
+                        row.Clear();
+                        continue;
+                    }
+                    row.Add(value);
+                    while (row.Max() - row.Min() > tolerance)
+                    {
+                        row.RemoveAt(0);
+                    }
+                    if (row.Count >= minCount)
+                    {
+                        return getAvarage ? row.Average() : value;
+                    }
+                }
+                return -999999999;
+            }
+            finally
+            {
+                this.InputRun = wasRunning;
+            }
         }
 
         public double[] GetStabValues(ValueType valueType, int minCount, int maxCount, double tolerance, double minimum, double maximum, bool getAvarage)
@@ -158,32 +226,33 @@ namespace LORREVEX.AUDIOANALYZER
 
         public bool InputRun
         {
-            get { throw new NotImplementedException("[signal]"); }
-            set { throw new NotImplementedException("[signal]"); }
+            get { return this.form.Input.Running; }
+            set { this.Run(() => this.form.Input.SetRun(value)); }
         }
 
         public bool OutputRun
         {
-            get { throw new NotImplementedException("[signal]"); }
-            set { throw new NotImplementedException("[signal]"); }
+            get { return this.form.Output.Running; }
+            set { this.Run(() => this.form.Output.SetRun(value)); }
         }
 
-        public bool InputLock
-        {
-            get { throw new NotImplementedException("[windows-measure]"); }
-            set { throw new NotImplementedException("[windows-measure]"); }
-        }
+        /// <summary>
+        /// Locks the input's window against the user.
+        /// </summary>
+        public bool InputLock { get; set; }
 
-        public bool OutputLock
-        {
-            get { throw new NotImplementedException("[windows-measure]"); }
-            set { throw new NotImplementedException("[windows-measure]"); }
-        }
+        /// <summary>
+        /// Locks the output's window against the user.
+        /// </summary>
+        public bool OutputLock { get; set; }
 
+        /// <summary>
+        /// More than 0: the input stops after its next buffer.
+        /// </summary>
         public int Single
         {
-            get { throw new NotImplementedException("[signal]"); }
-            set { throw new NotImplementedException("[signal]"); }
+            get { return this.form.Input.Single; }
+            set { this.form.Input.Single = value; }
         }
 
         public int Smooth
@@ -204,14 +273,19 @@ namespace LORREVEX.AUDIOANALYZER
             set { throw new NotImplementedException("[sweep-filter-impedance]"); }
         }
 
+        /// <summary>
+        /// The RMS of a generator: its peak (AmplitudeVolt) times the RMS of its wave form.
+        /// </summary>
         private double GetAmplitudeRMS(int generator)
         {
-            throw new NotImplementedException("[signal]");
+            LORREVEX.Options.GeneratorData g = this.Options.Generators[generator];
+            return g.AmplitudeVolt * LORREVEX.Modules.Output.RmsFactor(g.WaveForm);
         }
 
         private void SetAmplitudeRMS(int generator, double value)
         {
-            throw new NotImplementedException("[signal]");
+            LORREVEX.Options.GeneratorData g = this.Options.Generators[generator];
+            g.AmplitudeVolt = value / LORREVEX.Modules.Output.RmsFactor(g.WaveForm);
         }
 
         public bool ImpedanceActiveCh1
@@ -241,7 +315,7 @@ namespace LORREVEX.AUDIOANALYZER
         public string ImpedanceWaveForm
         {
             get { return this.Options.ImpedanceWaveForm; }
-            set { this.Options.ImpedanceWaveForm = value; this.OnSettingChanged("ImpedanceWaveForm"); }
+            set { this.CheckName("ImpedanceWaveForm", value); this.Options.ImpedanceWaveForm = value; this.OnSettingChanged("ImpedanceWaveForm"); }
         }
 
         public double[] ImpedanceData
@@ -299,12 +373,12 @@ namespace LORREVEX.AUDIOANALYZER
 
         public bool Wait(bool doEvents, bool force)
         {
-            throw new NotImplementedException("[signal]");
+            return this.form.Input.Wait(doEvents && !this.form.InvokeRequired, force);
         }
 
         public void WaitReset()
         {
-            throw new NotImplementedException("[signal]");
+            this.form.Input.WaitReset();
         }
 
         public void AutoScaleDisplays()

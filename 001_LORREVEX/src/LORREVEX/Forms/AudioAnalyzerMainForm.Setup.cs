@@ -58,9 +58,15 @@ namespace LORREVEX.Forms
         /// </summary>
         private void InputTimerTick(object sender, EventArgs e)
         {
-            if (this.Input != null)
+            if (this.Input != null && this.Input.DataAvailable)
             {
-                this.Input.ProcessNewData();
+                foreach (Tool tool in this.Tools)
+                {
+                    if (tool.Visible)
+                    {
+                        tool.Invalidate(true);
+                    }
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 using LORREVEX.Forms;
 using LORREVEX.Options;
@@ -90,41 +91,241 @@ namespace LORREVEX.Modules
         public double[][] AllValues { get; private set; }
 
         /// <summary>
-        /// Takes over a buffer the device has recorded since the last call and analyses it; does
-        /// nothing while no device records.
+        /// The FFT window types the input offers.
         /// </summary>
-        public void ProcessNewData()
+        public static readonly string[] FFTWindowTypes = { "Rectangle", "Hanning", "Hamming", "Blackman" };
+
+        /// <summary>
+        /// The filter types a filter offers.
+        /// </summary>
+        public static readonly string[] FilterTypes = { "LowPass", "HighPass", "BandPass", "BandStop" };
+
+        private readonly object dataLock = new object();
+        private readonly AutoResetEvent newData = new AutoResetEvent(false);
+        private Thread acquisition;
+        private volatile bool run;
+        private double[][] data = { new double[0], new double[0] };
+        private double[][] fft = { new double[0], new double[0] };
+        private int pending;
+
+        /// <summary>
+        /// Raised on the acquisition thread after each analysed buffer.
+        /// </summary>
+        public event EventHandler DataAnalysed;
+
+        public bool Running
         {
-            if (this.WaveIn == null)
+            get { return this.run; }
+        }
+
+        /// <summary>
+        /// More than 0: the next buffer is the last; the input then stops.
+        /// </summary>
+        public int Single { get; set; }
+
+        /// <summary>
+        /// Starts or stops recording from the input device and line of the settings.
+        /// </summary>
+        public void SetRun(bool value)
+        {
+            if (value == this.run)
             {
                 return;
             }
-            throw new NotImplementedException("[signal]");
+            this.run = value;
+            if (value)
+            {
+                this.WaveIn = new WaveIn
+                {
+                    InputDevice = this.options.InputMixerDevice,
+                    InputLine = this.options.InputMixerLine,
+                    Channels = 2,
+                    SamplesPerSec = this.options.InputSampleRate,
+                    BitsPerSample = this.options.InputBitsPerSample,
+                    SampleSize = (uint)(2 * ((this.options.InputBitsPerSample + 7) / 8))
+                };
+                this.acquisition = new Thread(this.Acquire) { IsBackground = true, Name = "Input" };
+                this.acquisition.Start();
+            }
+            else if (this.acquisition != null && this.acquisition != Thread.CurrentThread)
+            {
+                this.acquisition.Join();
+            }
         }
 
+        private void Acquire()
+        {
+            while (this.run)
+            {
+                uint rate = this.options.InputSampleRate;
+                int count = (int)this.options.InputBufferSize;
+                double[][] samples = SoundCard.Device.Record(this.options.InputMixerDevice, this.options.InputMixerLine, rate, count);
+                double steps = Math.Pow(2, this.options.InputBitsPerSample - 1);
+                foreach (double[] channel in samples)
+                {
+                    for (int i = 0; i < channel.Length; i++)
+                    {
+                        channel[i] = Math.Round(Math.Max(-1, Math.Min(1, channel[i])) * steps) / steps;
+                    }
+                }
+                if (this.Single > 0)
+                {
+                    this.Single = 0;
+                    this.run = false;
+                }
+                this.ReAnalyzeData(samples, rate);
+                Interlocked.Increment(ref this.pending);
+                this.newData.Set();
+                this.DataAnalysed?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Forgets the buffers that arrived before.
+        /// </summary>
+        public void WaitReset()
+        {
+            Interlocked.Exchange(ref this.pending, 0);
+            this.newData.Reset();
+        }
+
+        /// <summary>
+        /// Waits for one analysed buffer that arrived after WaitReset; false when none comes
+        /// within twice the buffer time and a second. Once the input has stopped (after a single
+        /// buffer) the data at hand is the newest unless force asks for a new buffer. doEvents
+        /// keeps the window answering while it waits.
+        /// </summary>
+        public bool Wait(bool doEvents, bool force)
+        {
+            if (!this.run && !force && this.pending == 0)
+            {
+                return this.DataAvailable;
+            }
+            DateTime timeout = DateTime.Now.AddSeconds(1 + 2.0 * this.options.InputBufferSize / this.options.InputSampleRate);
+            while (true)
+            {
+                if (Interlocked.CompareExchange(ref this.pending, 0, 0) > 0)
+                {
+                    Interlocked.Decrement(ref this.pending);
+                    return true;
+                }
+                if (DateTime.Now > timeout)
+                {
+                    return false;
+                }
+                this.newData.WaitOne(doEvents ? 10 : 100);
+                if (doEvents)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+            }
+        }
+
+        private void ReAnalyzeData(double[][] samples, uint sampleRate)
+        {
+            lock (this.dataLock)
+            {
+                bool sameSize = samples[0].Length == this.LastBufferSize;
+                this.data = samples;
+                this.LastSampleRate = sampleRate;
+                this.LastBufferSize = (uint)samples[0].Length;
+                this.DataAvailable = true;
+                if (!sameSize || this.EndIndex >= samples[0].Length || this.StartIndex > this.EndIndex)
+                {
+                    this.StartIndex = 0;
+                    this.EndIndex = samples[0].Length - 1;
+                }
+                this.AnalyzeData();
+            }
+        }
+
+        /// <summary>
+        /// Analyses data (row 0 channel 1, row 1 channel 2) recorded at sampleRate, each channel
+        /// scaled by its factor, as if it had just been recorded.
+        /// </summary>
         public void ReAnalyzeData(double[,] data, uint sampleRate, double[] factors, bool flag)
         {
-            throw new NotImplementedException("[analysis]");
+            int count = data.GetLength(1);
+            double[][] samples = { new double[count], new double[count] };
+            for (int channel = 0; channel < 2; channel++)
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    samples[channel][i] = data[channel, i] * factors[channel];
+                }
+            }
+            this.ReAnalyzeData(samples, sampleRate);
         }
 
+        /// <summary>
+        /// Analyses the selection StartIndex..EndIndex of the last buffer into AllValues.
+        /// </summary>
         public void AnalyzeData()
         {
-            throw new NotImplementedException("[analysis]");
+            lock (this.dataLock)
+            {
+                for (int channel = 0; channel < 2; channel++)
+                {
+                    double[] selection = this.Selection(channel);
+                    Analysis.TimeValues(selection, this.AllValues, channel);
+                    if (this.CalculateFFT)
+                    {
+                        this.fft[channel] = Analysis.Spectrum(selection, this.options.InputFFTWindowType);
+                        Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, selection.Length, this.AllValues, channel);
+                    }
+                    if (this.CalculateSignalForm)
+                    {
+                        Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.AllValues, channel);
+                    }
+                }
+            }
+        }
+
+        private double[] Selection(int channel)
+        {
+            double[] all = this.data[channel];
+            int start = Math.Max(0, Math.Min(this.StartIndex, all.Length));
+            int end = Math.Min(this.EndIndex, all.Length - 1);
+            double[] selection = new double[Math.Max(0, end - start + 1)];
+            Array.Copy(all, start, selection, 0, selection.Length);
+            return selection;
         }
 
         public void ClearData()
         {
-            throw new NotImplementedException("[signal]");
+            lock (this.dataLock)
+            {
+                this.data = new[] { new double[0], new double[0] };
+                this.fft = new[] { new double[0], new double[0] };
+                this.DataAvailable = false;
+                foreach (double[] row in this.AllValues)
+                {
+                    Array.Clear(row, 0, row.Length);
+                }
+            }
         }
 
+        /// <summary>
+        /// The samples of the last buffer of a channel (0 or 1).
+        /// </summary>
         public double[] GetData(int channel)
         {
-            throw new NotImplementedException("[signal]");
+            lock (this.dataLock)
+            {
+                return (double[])this.data[channel].Clone();
+            }
         }
 
+        /// <summary>
+        /// The spectrum of the selection of a channel: the RMS of each bin, bin k at
+        /// k * sample rate / (2 * length).
+        /// </summary>
         public double[] GetFFT(int channel)
         {
-            throw new NotImplementedException("[analysis]");
+            lock (this.dataLock)
+            {
+                return (double[])this.fft[channel].Clone();
+            }
         }
     }
 }

@@ -1,15 +1,30 @@
+using System;
+
 using LORREVEX.Forms;
 using LORREVEX.Options;
 
 namespace LORREVEX.Modules
 {
     /// <summary>
-    /// The analyzer's output module: plays the active generators, the sweep and the impedance
-    /// signal on the output device.
+    /// The analyzer's output module: plays the active generators of each channel, added up, on
+    /// the output device while it runs.
     /// </summary>
     public class Output
     {
+        /// <summary>
+        /// The wave forms a generator offers.
+        /// </summary>
+        public static readonly string[] WaveForms = { "Sine", "Square", "Triangle", "Sawtooth", "Noise", "DC" };
+
+        /// <summary>
+        /// The modulation forms a generator offers.
+        /// </summary>
+        public static readonly string[] ModulationForms = { "None", "AM", "FM" };
+
         private readonly AudioAnalyzerOptionsData options;
+        private readonly Random noise = new Random();
+        private string playingDevice;
+        private string playingLine;
 
         public Output(AudioAnalyzerOptionsData options)
         {
@@ -17,5 +32,140 @@ namespace LORREVEX.Modules
         }
 
         public OutputSelect OutputSelect { get; set; }
+
+        public bool Running
+        {
+            get { return this.playingDevice != null; }
+        }
+
+        /// <summary>
+        /// Starts or stops playing; a running output starts again so that changed device, line or
+        /// sample rate take effect.
+        /// </summary>
+        public void SetRun(bool run)
+        {
+            if (this.Running)
+            {
+                SoundCard.Device.Stop(this.playingDevice, this.playingLine);
+                this.playingDevice = null;
+            }
+            if (run)
+            {
+                SoundCard.Device.Play(this.options.OutputMixerDevice, this.options.OutputMixerLine, this.options.OutputSampleRate, this.Render);
+                this.playingDevice = this.options.OutputMixerDevice;
+                this.playingLine = this.options.OutputMixerLine;
+            }
+        }
+
+        /// <summary>
+        /// RMS of a wave form of peak 1.
+        /// </summary>
+        public static double RmsFactor(string waveForm)
+        {
+            switch (waveForm)
+            {
+                case "Sine":
+                    return 1 / Math.Sqrt(2);
+                case "Square":
+                case "DC":
+                    return 1;
+                case "Triangle":
+                case "Sawtooth":
+                case "Noise":
+                    return 1 / Math.Sqrt(3);
+                default:
+                    throw new Exception("Invalid wave form: " + waveForm);
+            }
+        }
+
+        /// <summary>
+        /// Value of a wave form of peak 1 at a phase given in cycles.
+        /// </summary>
+        private double Shape(string waveForm, double cycles)
+        {
+            double fraction = cycles - Math.Floor(cycles);
+            switch (waveForm)
+            {
+                case "Sine":
+                    return Math.Sin(2 * Math.PI * cycles);
+                case "Square":
+                    return fraction < 0.5 ? 1 : -1;
+                case "Triangle":
+                    return fraction < 0.5 ? 4 * fraction - 1 : 3 - 4 * fraction;
+                case "Sawtooth":
+                    return 2 * fraction - 1;
+                case "Noise":
+                    return 2 * this.noise.NextDouble() - 1;
+                case "DC":
+                    return 1;
+                default:
+                    throw new Exception("Invalid wave form: " + waveForm);
+            }
+        }
+
+        /// <summary>
+        /// The value generator g gives on a channel at time t (seconds).
+        /// </summary>
+        private double Generate(GeneratorData g, int channel, double t)
+        {
+            double frequency = g.Frequency;
+            if (g.FrequencyStep > 0 && g.FrequencyStop > g.FrequencyStart)
+            {
+                // Stepped: one step per second from FrequencyStart up to FrequencyStop, then again.
+                int steps = (int)Math.Floor((g.FrequencyStop - g.FrequencyStart) / g.FrequencyStep) + 1;
+                frequency = g.FrequencyStart + g.FrequencyStep * ((long)Math.Floor(t) % steps);
+            }
+            double phase = (channel == 0 ? g.PhaseCh1 : g.PhaseCh2) / 360.0;
+            double cycles = frequency * t + phase;
+            double amplitude = g.AmplitudeVolt;
+            double m = g.ModulationIndex / 100.0;
+            switch (g.ModulationForm)
+            {
+                case "AM":
+                    // The envelope runs at a tenth of the carrier.
+                    amplitude *= 1 + m * Math.Sin(2 * Math.PI * frequency / 10 * t);
+                    break;
+                case "FM":
+                    // Frequency deviation m * carrier, modulated at a tenth of the carrier.
+                    cycles = frequency * t + phase - m * 10 / (2 * Math.PI) * Math.Cos(2 * Math.PI * frequency / 10 * t);
+                    break;
+                case "None":
+                    break;
+                default:
+                    throw new Exception("Invalid modulation form: " + g.ModulationForm);
+            }
+            return amplitude * this.Shape(g.WaveForm, cycles);
+        }
+
+        /// <summary>
+        /// The output samples from output sample index start: the active generators of each
+        /// channel added up, times the channel's output gain, clipped to full scale and quantised
+        /// to the output bits.
+        /// </summary>
+        private double[][] Render(long start, int count)
+        {
+            double rate = this.options.OutputSampleRate;
+            double steps = Math.Pow(2, this.options.OutputBitsPerSample - 1);
+            double[][] samples = { new double[count], new double[count] };
+            for (int channel = 0; channel < 2; channel++)
+            {
+                double gain = channel == 0 ? this.options.OutputGainCh1 : this.options.OutputGainCh2;
+                for (int i = 0; i < count; i++)
+                {
+                    double t = (start + i) / rate;
+                    double value = 0;
+                    foreach (GeneratorData g in this.options.Generators)
+                    {
+                        if (channel == 0 ? g.ActiveCh1 : g.ActiveCh2)
+                        {
+                            value += this.Generate(g, channel, t);
+                        }
+                    }
+                    value = Math.Max(-1, Math.Min(1, value * gain));
+                    samples[channel][i] = Math.Round(value * steps) / steps;
+                }
+            }
+            return samples;
+        }
     }
 }

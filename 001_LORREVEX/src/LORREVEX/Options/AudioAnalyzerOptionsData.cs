@@ -97,7 +97,7 @@ namespace LORREVEX.Options
         public double Frequency { get; set; } = 1000;
         public double FrequencyStart { get; set; } = 20;
         public double FrequencyStop { get; set; } = 20000;
-        public double FrequencyStep { get; set; } = 10;
+        public double FrequencyStep { get; set; }
         public double AmplitudeVolt { get; set; } = 1;
         public double PhaseCh1 { get; set; }
         public double PhaseCh2 { get; set; }

@@ -1,0 +1,65 @@
+using System;
+
+using LORREVEX.Forms;
+using LORREVEX.Framework.Forms;
+using LORREVEX.Interfaces.CommandLine;
+using Xunit;
+
+namespace LORREVEX.Tests
+{
+    public class RemoteTests
+    {
+        [Fact]
+        public void GetAttributeSplitsAtTheFirstDot()
+        {
+            string name = "AnalogInput.Ch1.RMS";
+            Assert.Equal("Ch1.RMS", MainForm.GetAttribute(ref name));
+            Assert.Equal("AnalogInput", name);
+            name = "Reset";
+            Assert.Equal("", MainForm.GetAttribute(ref name));
+            Assert.Equal("Reset", name);
+        }
+
+        [Fact]
+        public void UnknownNameFailsAndSetsTheLastError()
+        {
+            AudioAnalyzerMainForm form = Analyzer.Start("UnknownNameTest");
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => form.GetValue("NoSuch.Value"));
+                Assert.Contains("NoSuch.Value", form.GetLastError());
+                Assert.Equal(VirtualInterfaceType.Invalid, form.GetInterfaceType("NoSuch.Value", true));
+                Assert.True(form.GetInterfaceType("AnalogInput.Single", true).HasFlag(VirtualInterfaceType.SetEvent));
+                form.SetEvent("ClearLastError");
+                Assert.Equal("", form.GetLastError());
+            }
+            finally
+            {
+                Analyzer.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void RemoteClientStartsAndDrivesTheProgram()
+        {
+            string exe = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LORREVEX.exe"));
+            IVirtualInterface remote = VirtualInterface.OpenToolmonitorEx(exe, "", "RemoteTest", "RemoteTest", false, false, false);
+            Assert.NotNull(remote);
+            try
+            {
+                remote.SetValue("Generator1.Frequency", "2000");
+                remote.SetValue("Generator1.ActiveCh1", "1");
+                remote.SetValue("OutputRun", "1");
+                remote.SetEvent("AnalogInput.Single");
+                Assert.Equal(2000, remote.GetValue("AnalogInput.Ch1.Frequency"), 0);
+                Assert.Equal(4096, remote.GetValues("AnalogInput.Ch1.RealData").Length);
+            }
+            finally
+            {
+                remote.CloseToolmonitor(true);
+            }
+            System.Threading.Thread.Sleep(1000);
+            Assert.ThrowsAny<Exception>(() => VirtualInterface.GetVirtualInterface("RemoteTest").Ping());
+        }
+    }
+}
