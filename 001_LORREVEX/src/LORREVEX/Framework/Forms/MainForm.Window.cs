@@ -92,7 +92,7 @@ namespace LORREVEX.Framework.Forms
         private void OpenRemoteChannel()
         {
             this.Interface = new LORREVEX.Framework.Interface.Interface(this);
-            this.remoteChannel = new IpcServerChannel(this.Program.Instance);
+            this.remoteChannel = new IpcServerChannel("VirtualInterface " + this.Program.Instance, this.Program.Instance);
             ChannelServices.RegisterChannel(this.remoteChannel, false);
             RemotingServices.Marshal(this.Interface, "VirtualInterface");
         }
