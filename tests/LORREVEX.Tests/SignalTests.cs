@@ -87,5 +87,32 @@ namespace LORREVEX.Tests
             api.WaitReset();
             Assert.False(api.Wait(false, true));
         }
+
+        [Fact]
+        public void CurveSetSavedThenLoadedGivesBackItsValues()
+        {
+            this.PlaySine(1000, 1);
+            double saved = this.form.GetValue("AnalogInput.Ch1.RMS");
+            this.form.SetValue("AnalogInput.SaveCurveSet", "first");
+            Assert.Equal(1, this.form.GetValue("AnalogInput.ExistsCurveSet.first"));
+            this.form.SetValue("Generator1.AmplitudeVolt", "0.5");
+            Assert.Equal(0.354, this.form.GetValue("AnalogInput.Ch1.RMS"), 2);
+            this.form.SetValue("AnalogInput.LoadCurveSet", "first");
+            Assert.Equal(saved, this.form.GetValue("AnalogInput.Ch1.RMS.Stored"), 6);
+            Assert.Throws<Exception>(() => this.form.SetValue("AnalogInput.DeleteCurveSet", "none"));
+        }
+
+        [Fact]
+        public void ReportHoldsTheMeasuredValuesInTheirColumns()
+        {
+            this.PlaySine(1000, 1);
+            this.form.SetEvent("AnalogInput.Single");
+            AudioAnalyzerComServer.AudioAnalyzerInterface.Wait(true, false);
+            System.Data.DataTable values = this.form.GetReportData().Tables["Values"];
+            Assert.Equal(2, values.Rows.Count);
+            Assert.Equal(0.7071, (double)values.Rows[0]["RMS"], 2);
+            Assert.Equal(1.0, (double)values.Rows[0]["PtoPAbs"], 2);
+            Assert.True((double)values.Rows[0]["SNAD"] > 100);
+        }
     }
 }

@@ -126,19 +126,33 @@ namespace LORREVEX.AUDIOANALYZER
             return this.Value(value, channel);
         }
 
+        /// <summary>
+        /// Every value of a channel (0 or 1), in the order of ValueType.
+        /// </summary>
         public double[] GetValues(int channel)
         {
-            throw new NotImplementedException("[analysis]");
+            return this.form.Input.AllValues.Select(row => row[channel]).ToArray();
         }
 
+        /// <summary>
+        /// Every value of both channels: [valueType][channel].
+        /// </summary>
         public double[][] GetValuesEx()
         {
-            throw new NotImplementedException("[analysis]");
+            return this.form.Input.AllValues.Select(row => (double[])row.Clone()).ToArray();
         }
 
+        /// <summary>
+        /// count samples (or FFT bins) of a channel from start on.
+        /// </summary>
         public double[] GetData(DataType value, int channel, int start, int count)
         {
-            throw new NotImplementedException("[analysis]");
+            double[] data = value == DataType.FFT ? this.form.Input.GetFFT(channel) : this.form.Input.GetData(channel);
+            if (start < 0 || count < 0 || start + count > data.Length)
+            {
+                throw new Exception("Invalid range: " + start + ", " + count);
+            }
+            return data.Skip(start).Take(count).ToArray();
         }
 
         public double[,] GetRealData()

@@ -230,13 +230,14 @@ namespace LORREVEX.Forms
         for (int iChannel = 0; iChannel < 2; iChannel++)
         {
           // The AllValues rows are read out of order, so the object order must match the column
-          // order above: RMS comes from row 2, PtoP from row 0 and PtoPAbs from row 1.
+          // order above: RMS comes from row 2, PtoP from row 0, SNAD from row 6 and PtoPAbs
+          // from row 1.
           table.Rows.Add(new object[] { iChannel, Input.AllValues[2][iChannel], Input.AllValues[0][iChannel],
                                         Input.AllValues[3][iChannel], Input.AllValues[4][iChannel], Input.AllValues[5][iChannel],
                                         Input.AllValues[7][iChannel], Input.AllValues[8][iChannel], Input.AllValues[9][iChannel],
                                         Input.AllValues[11][iChannel], Input.AllValues[12][iChannel], Input.AllValues[13][iChannel],
                                         Input.AllValues[14][iChannel], Input.AllValues[10][iChannel], Input.AllValues[15][iChannel],
-                                        Input.AllValues[16][iChannel], Input.AllValues[1][iChannel] });
+                                        Input.AllValues[16][iChannel], Input.AllValues[6][iChannel], Input.AllValues[1][iChannel] });
         }
       }
 

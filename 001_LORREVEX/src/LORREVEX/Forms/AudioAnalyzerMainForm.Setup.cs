@@ -26,7 +26,7 @@ namespace LORREVEX.Forms
             this.Input = new LORREVEX.Modules.Input(this.audioAnalyzerOptionsData);
             this.Output = new LORREVEX.Modules.Output(this.audioAnalyzerOptionsData);
 
-            this.InputSelect = this.AddTool(new InputSelect(), "Input", this.inputToolStripMenuItem);
+            this.InputSelect = this.AddTool(new InputSelect(this.Input, this.audioAnalyzerOptionsData), "Input", this.inputToolStripMenuItem);
             this.InputSelectOptions = this.AddTool(new InputSelectOptions(), "Input options", null);
             this.Input.InputSelect = this.InputSelect;
             this.Output.OutputSelect = this.AddTool(new OutputSelect(), "Output", this.outputToolStripMenuItem);

@@ -1,5 +1,6 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 
 using LORREVEX.Framework.Forms;
 
@@ -10,9 +11,20 @@ namespace LORREVEX.Forms
     /// </summary>
     public class CurveDisplay : Tool
     {
-        public void SetDataDisplayTitle(string title, System.Drawing.Color color)
+        private readonly Label titleLabel = new Label { Dock = DockStyle.Top, Height = 20 };
+
+        public CurveDisplay()
         {
-            throw new NotImplementedException("[windows-measure]");
+            this.Controls.Add(this.titleLabel);
+        }
+
+        /// <summary>
+        /// The title above the curves, in its colour.
+        /// </summary>
+        public void SetDataDisplayTitle(string title, Color color)
+        {
+            this.titleLabel.Text = title;
+            this.titleLabel.BackColor = color;
         }
 
         public void Export(string fileName)
@@ -20,9 +32,14 @@ namespace LORREVEX.Forms
             throw new NotImplementedException("[windows-measure]");
         }
 
+        /// <summary>
+        /// Removes the curves and the title.
+        /// </summary>
         public void ClearDisplay()
         {
-            throw new NotImplementedException("[windows-measure]");
+            this.titleLabel.Text = "";
+            this.titleLabel.BackColor = this.BackColor;
+            this.Invalidate(true);
         }
     }
 }

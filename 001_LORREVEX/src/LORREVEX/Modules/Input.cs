@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 
 using LORREVEX.Forms;
@@ -107,6 +108,7 @@ namespace LORREVEX.Modules
         private double[][] data = { new double[0], new double[0] };
         private double[][] fft = { new double[0], new double[0] };
         private int pending;
+        private readonly System.Collections.Generic.Queue<double[][]> history = new System.Collections.Generic.Queue<double[][]>();
 
         /// <summary>
         /// Raised on the acquisition thread after each analysed buffer.
@@ -174,6 +176,7 @@ namespace LORREVEX.Modules
                     this.run = false;
                 }
                 this.ReAnalyzeData(samples, rate);
+                this.Average();
                 Interlocked.Increment(ref this.pending);
                 this.newData.Set();
                 this.DataAnalysed?.Invoke(this, EventArgs.Empty);
@@ -217,6 +220,29 @@ namespace LORREVEX.Modules
                 if (doEvents)
                 {
                     System.Windows.Forms.Application.DoEvents();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Makes AllValues the mean of the last Averages x OverSampling analysed buffers.
+        /// </summary>
+        private void Average()
+        {
+            int runs = Math.Max(1, this.options.Averages) * Math.Max(1, this.options.OverSampling);
+            lock (this.dataLock)
+            {
+                this.history.Enqueue(this.AllValues.Select(row => (double[])row.Clone()).ToArray());
+                while (this.history.Count > runs)
+                {
+                    this.history.Dequeue();
+                }
+                for (int row = 0; row < this.AllValues.Length; row++)
+                {
+                    for (int channel = 0; channel < 2; channel++)
+                    {
+                        this.AllValues[row][channel] = this.history.Average(values => values[row][channel]);
+                    }
                 }
             }
         }
@@ -298,6 +324,7 @@ namespace LORREVEX.Modules
                 this.data = new[] { new double[0], new double[0] };
                 this.fft = new[] { new double[0], new double[0] };
                 this.DataAvailable = false;
+                this.history.Clear();
                 foreach (double[] row in this.AllValues)
                 {
                     Array.Clear(row, 0, row.Length);

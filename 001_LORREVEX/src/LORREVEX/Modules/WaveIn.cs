@@ -1,5 +1,3 @@
-using System;
-
 namespace LORREVEX.Modules
 {
     /// <summary>
@@ -15,11 +13,12 @@ namespace LORREVEX.Modules
         public int BitsPerSample { get; set; }
 
         /// <summary>
-        /// True when the device is the analyzer's own transceiver hardware.
+        /// True when the device is the analyzer's own transceiver hardware, the sound card named
+        /// "AudioAnalyzer": it records in step with its output, so a buffer never starts halfway.
         /// </summary>
         public bool IsAudiTransceiver()
         {
-            throw new NotImplementedException("[signal]");
+            return this.InputDevice == "AudioAnalyzer";
         }
     }
 }
