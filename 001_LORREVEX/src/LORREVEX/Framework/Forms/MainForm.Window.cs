@@ -145,6 +145,10 @@ namespace LORREVEX.Framework.Forms
             this.mainMenuStrip.Enabled = true;
             this.statusStrip.Visible = true;
             this.notifyIcon.Visible = this.Program.ShowTrayIcon;
+            // Wide enough for every item of the merged main menu.
+            int menuWidth = this.mainMenuStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Sum(i => i.Width + i.Margin.Horizontal) + this.mainMenuStrip.Padding.Horizontal;
+            this.ClientSize = new System.Drawing.Size(Math.Max(this.ClientSize.Width, menuWidth), this.ClientSize.Height);
+            this.CenterToScreen();
             this.LayoutPanels();
             if (this.Program.HideOnStart)
             {
