@@ -9,6 +9,11 @@ namespace LORREVEX.Forms
     public partial class AudioAnalyzerMainForm : LicensedMainForm
     {
         /// <summary>
+        /// Set by the input after each analysed buffer; the input timer then refreshes the windows.
+        /// </summary>
+        private volatile bool inputDataChanged;
+
+        /// <summary>
         /// Every setting of the analyzer.
         /// </summary>
         public AudioAnalyzerOptionsData AudioAnalyzerOptionsData
@@ -25,6 +30,7 @@ namespace LORREVEX.Forms
             this.audioAnalyzerOptionsData = new AudioAnalyzerOptionsData();
             this.Input = new LORREVEX.Modules.Input(this.audioAnalyzerOptionsData);
             this.Output = new LORREVEX.Modules.Output(this.audioAnalyzerOptionsData);
+            this.Input.DataAnalysed += (s, a) => this.inputDataChanged = true;
 
             this.InputSelect = this.AddTool(new InputSelect(this.Input, this.audioAnalyzerOptionsData), "Input", this.inputToolStripMenuItem);
             this.InputSelectOptions = this.AddTool(new InputSelectOptions(), "Input options", null);
@@ -58,8 +64,9 @@ namespace LORREVEX.Forms
         /// </summary>
         private void InputTimerTick(object sender, EventArgs e)
         {
-            if (this.Input != null && this.Input.DataAvailable)
+            if (this.inputDataChanged)
             {
+                this.inputDataChanged = false;
                 foreach (Tool tool in this.Tools)
                 {
                     if (tool.Visible)

@@ -12,11 +12,6 @@ namespace LORREVEX.Framework.Tools
     {
         private static readonly List<string> entries = new List<string>();
 
-        /// <summary>
-        ///     Raised with each new entry.
-        /// </summary>
-        public static event Action<string, LogLevel, string> Logged;
-
         public static void Log(string source, LogLevel level, Exception ex)
         {
             Log(source, level, ex.Message);
@@ -29,7 +24,6 @@ namespace LORREVEX.Framework.Tools
             {
                 entries.Add(entry);
             }
-            Logged?.Invoke(source, level, message);
         }
 
         /// <summary>
