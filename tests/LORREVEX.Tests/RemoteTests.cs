@@ -32,6 +32,14 @@ namespace LORREVEX.Tests
                 Assert.True(form.GetInterfaceType("AnalogInput.Single", true).HasFlag(VirtualInterfaceType.SetEvent));
                 form.SetEvent("ClearLastError");
                 Assert.Equal("", form.GetLastError());
+
+                var names = form.GetAllValidVirtualInterfaceNames(true);
+                Assert.Contains(names, n => n.Name == "AnalogInput.Ch1.RMS" && n.Type.HasFlag(VirtualInterfaceType.GetValue));
+                Assert.Contains(names, n => n.Name == "AnalogInput.Ch1.RMS.Stored");
+                Assert.Contains(names, n => n.Name == "Generator10.Frequency" && n.Type == VirtualInterfaceType.SetValue);
+                Assert.DoesNotContain(names, n => n.Name == "Generator11.Frequency");
+                form.RegisterVirtualInterfaceName("Script.Result");
+                Assert.Contains(form.GetValidVirtualInterfaceNames(), n => n.Name == "Script.Result");
             }
             finally
             {

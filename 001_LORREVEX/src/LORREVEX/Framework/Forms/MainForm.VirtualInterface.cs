@@ -409,7 +409,16 @@ namespace LORREVEX.Framework.Forms
             List<ValidVirtualInterfaceName> names = new List<ValidVirtualInterfaceName>();
             foreach (string name in this.GetVirtualInterfaceNames().Concat(this.registeredNames).Distinct())
             {
-                VirtualInterfaceType type = this.GetInterfaceType(name, false);
+                VirtualInterfaceType type;
+                try
+                {
+                    type = this.GetInterfaceType(name, false);
+                }
+                catch (FormatException)
+                {
+                    // A hook that cannot parse the name (such as "FilterType" without a number).
+                    continue;
+                }
                 if (type != VirtualInterfaceType.Invalid)
                 {
                     names.Add(new ValidVirtualInterfaceName(name, type));
