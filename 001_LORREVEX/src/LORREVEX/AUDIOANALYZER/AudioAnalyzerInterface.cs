@@ -27,7 +27,6 @@ namespace LORREVEX.AUDIOANALYZER
         private readonly AudioAnalyzerMainForm form;
         private MainForm mainForm;
         private InvokeLevel invokeLevel = InvokeLevel.Invoke;
-        private readonly ScriptInterface script = new ScriptInterface();
 
         public AudioAnalyzerInterface(AudioAnalyzerMainForm form)
         {
@@ -339,7 +338,7 @@ namespace LORREVEX.AUDIOANALYZER
 
         public ScriptInterface Script
         {
-            get { return this.script; }
+            get { return this.mainForm.ScriptInterface; }
         }
 
         /// <summary>

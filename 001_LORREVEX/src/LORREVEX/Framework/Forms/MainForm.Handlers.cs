@@ -127,40 +127,5 @@ namespace LORREVEX.Framework.Forms
         {
             throw new NotImplementedException("[main-window]");
         }
-
-        private void ScriptToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void addNewLogicDesignerToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void virtualInterfaceSelectorToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void ScriptRunToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void ScriptStopToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void ScriptCurveDisplayImportToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
-
-        private void deleteLogicDesignersToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
-        {
-            throw new NotImplementedException("[scripts]");
-        }
     }
 }

@@ -23,9 +23,10 @@ namespace LORREVEX.Framework.Forms
         private string lastError = "";
 
         /// <summary>
-        ///     Raised for each named-value call the trace shows: the call and its value.
+        ///     Raised for each line the trace shows: the named-value calls with their values and what
+        ///     scripts trace, in its colour.
         /// </summary>
-        public event Action<string> Traced;
+        public event Action<string, System.Drawing.Color> Traced;
 
         #region hooks
 
@@ -129,8 +130,26 @@ namespace LORREVEX.Framework.Forms
         {
             if (!disableTrace)
             {
-                this.Traced?.Invoke(string.IsNullOrEmpty(traceInfo) ? call : traceInfo + ": " + call);
+                this.Trace(string.IsNullOrEmpty(traceInfo) ? call : traceInfo + ": " + call);
             }
+        }
+
+        /// <summary>
+        ///     Shows a line in the trace, from any thread.
+        /// </summary>
+        public void Trace(string text, System.Drawing.Color color)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<string, System.Drawing.Color>(this.Trace), text, color);
+                return;
+            }
+            this.Traced?.Invoke(text, color);
+        }
+
+        public void Trace(string text)
+        {
+            this.Trace(text, System.Drawing.Color.Black);
         }
 
         /// <summary>

@@ -1,0 +1,18 @@
+namespace LORREVEX.Framework.Forms
+{
+    using System.Drawing;
+
+    /// <summary>
+    ///  A logic designer of the project: a tool window under its name, listed under Script &gt;
+    ///  Delete logic design.
+    /// </summary>
+    public class LogicDesigner : Tool
+    {
+        public LogicDesigner(string name)
+        {
+            this.Text = name;
+            this.Size = new Size(600, 400);
+            this.BackColor = Color.White;
+        }
+    }
+}

@@ -1,0 +1,132 @@
+namespace LORREVEX.Framework.Forms
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Windows.Forms;
+
+    using LORREVEX.Framework.Interface;
+
+    /// <summary>
+    ///  The user scripts and logic designers of the project and the Script menu.
+    /// </summary>
+    public partial class MainForm
+    {
+        private ScriptInterface scriptInterface;
+        private ScriptEditor scriptEditor;
+        private VirtualInterfaceSelector virtualInterfaceSelector;
+
+        /// <summary>
+        ///     The user scripts of the project.
+        /// </summary>
+        public List<ScriptSource> UserScripts { get; } = new List<ScriptSource>();
+
+        /// <summary>
+        ///     The names of the project's logic designers.
+        /// </summary>
+        public IEnumerable<string> LogicDesigners
+        {
+            get { return this.Tools.OfType<LogicDesigner>().Select(d => d.Text); }
+        }
+
+        public ScriptInterface ScriptInterface
+        {
+            get { return this.scriptInterface ?? (this.scriptInterface = new ScriptInterface(this)); }
+        }
+
+        public ScriptEditor ScriptEditor
+        {
+            get
+            {
+                if (this.scriptEditor == null)
+                {
+                    this.scriptEditor = new ScriptEditor(this);
+                    this.RegisterTool(this.scriptEditor, null);
+                }
+                return this.scriptEditor;
+            }
+        }
+
+        /// <summary>
+        ///     The script open in the script editor; Script &gt; Run runs it.
+        /// </summary>
+        public string CurrentScriptName
+        {
+            get { return this.scriptEditor != null ? this.scriptEditor.ScriptName : ""; }
+        }
+
+        /// <summary>
+        ///     Adds a logic designer window under its name to the Logic designers menu and to the
+        ///     Delete logic design list.
+        /// </summary>
+        public LogicDesigner AddLogicDesigner(string name)
+        {
+            LogicDesigner designer = new LogicDesigner(name);
+            ToolStripMenuItem item = new ToolStripMenuItem(name);
+            this.layoutToolStripMenuItem.DropDownItems.Insert(this.layoutToolStripMenuItem.DropDownItems.IndexOf(this.deleteLogicDesignersToolStripSeparator), item);
+            this.RegisterTool(designer, item);
+            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.Add(name);
+            return designer;
+        }
+
+        private void ScriptToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            if (this.ScriptEditor.ScriptName == "" && this.UserScripts.Count > 0)
+            {
+                this.ScriptEditor.OpenScript(this.UserScripts[0].Name);
+            }
+            this.ScriptEditor.Show();
+            this.ScriptEditor.Activate();
+        }
+
+        private void addNewLogicDesignerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int number = 1;
+            while (this.LogicDesigners.Contains("LogicDesigner " + number))
+            {
+                number++;
+            }
+            this.AddLogicDesigner("LogicDesigner " + number).Show();
+        }
+
+        private void virtualInterfaceSelectorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.virtualInterfaceSelector == null)
+            {
+                this.virtualInterfaceSelector = new VirtualInterfaceSelector(this);
+                this.RegisterTool(this.virtualInterfaceSelector, null);
+            }
+            this.virtualInterfaceSelector.ListNames();
+            this.virtualInterfaceSelector.Show();
+        }
+
+        private void ScriptRunToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            string error = this.ScriptInterface.RunUserScriptByNameNoParameter(this.CurrentScriptName, true);
+            this.ScriptEditor.ShowErrors(error);
+            if (error != "")
+            {
+                this.ScriptEditor.Show();
+            }
+        }
+
+        private void ScriptStopToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            this.ScriptInterface.Stop();
+        }
+
+        private void ScriptCurveDisplayImportToolStripMenuItemClick(object sender, EventArgs e)
+        {
+            throw new NotImplementedException("[scripts]");
+        }
+
+        private void deleteLogicDesignersToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            LogicDesigner designer = this.Tools.OfType<LogicDesigner>().First(d => d.Text == e.ClickedItem.Text);
+            this.layoutToolStripMenuItem.DropDownItems.Remove(designer.MenuItem);
+            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.Remove(e.ClickedItem);
+            this.tools.Remove(designer);
+            designer.Dispose();
+        }
+    }
+}

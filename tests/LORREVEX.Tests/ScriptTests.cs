@@ -1,0 +1,60 @@
+using System;
+using System.Globalization;
+
+using LORREVEX.AUDIOANALYZER;
+using LORREVEX.Forms;
+using LORREVEX.Framework.Interface;
+using Xunit;
+
+namespace LORREVEX.Tests
+{
+    public class ScriptTests : IDisposable
+    {
+        private readonly AudioAnalyzerMainForm form = Analyzer.Start("ScriptTest");
+
+        public void Dispose()
+        {
+            Analyzer.Stop(this.form);
+        }
+
+        private ScriptInterface Script(string name, string main)
+        {
+            this.form.UserScripts.Add(new ScriptSource { Name = name, Source = "using LORREVEX.Framework.Interface;\npublic class S : Script\n{\n    public override void Main()\n    {\n" + main + "\n    }\n}\n" });
+            return AudioAnalyzerComServer.AudioAnalyzerInterface.Script;
+        }
+
+        [Fact]
+        public void ScriptSetsTheGeneratorAndReturnsTheMeasuredRms()
+        {
+            ScriptInterface scripts = this.Script("rms",
+                "SetValue(\"Generator1.Frequency\", (double)Parameter); SetValue(\"Generator1.ActiveCh1\", true); SetValue(\"OutputRun\", true);" +
+                "Result = GetValue(\"AnalogInput.Ch1.RMS\").ToString(System.Globalization.CultureInfo.InvariantCulture);");
+            Assert.Equal(0.7071, double.Parse(scripts.RunUserScriptByNameParameterValue("rms", false, 1000), CultureInfo.InvariantCulture), 2);
+
+            Assert.Equal("", scripts.RunUserScriptByNameParameterValue("rms", true, 2000));
+            Assert.True(scripts.WaitForUserScript("rms", 10000));
+            Assert.Equal(2000, this.form.GetValue("AnalogInput.Ch1.Frequency"), 0);
+        }
+
+        [Fact]
+        public void CompileErrorsAndRuntimeErrorsAreReported()
+        {
+            ScriptInterface scripts = this.Script("broken", "int x = \"text\";");
+            Assert.Contains("Line 6", scripts.RunUserScriptByNameNoParameter("broken", false));
+            this.Script("failing", "SetValue(\"Generator11.Frequency\", 1);");
+            Assert.StartsWith("failing: ", scripts.RunUserScriptByNameNoParameter("failing", false));
+            Assert.StartsWith("Unknown script", scripts.RunUserScriptByNameNoParameter("none", false));
+        }
+
+        [Fact]
+        public void StopEndsALoopingScript()
+        {
+            ScriptInterface scripts = this.Script("loop", "while (true) { GetString(\"LastError\"); }");
+            scripts.RunUserScriptByName("loop");
+            Assert.False(scripts.WaitForUserScript("loop", 300));
+            scripts.Stop();
+            Assert.True(scripts.WaitForUserScript("loop", 5000));
+            Assert.Equal("loop: stopped", scripts.UserScript().Result);
+        }
+    }
+}
