@@ -251,14 +251,22 @@ namespace LORREVEX.AUDIOANALYZER
         }
 
         /// <summary>
-        /// Locks the input's window against the user.
+        /// Locks the input's windows against the user.
         /// </summary>
-        public bool InputLock { get; set; }
+        public bool InputLock
+        {
+            get { return this.form.InputSelect.Locked; }
+            set { this.Run(() => this.form.InputSelect.Locked = this.form.InputSelectOptions.Locked = value); }
+        }
 
         /// <summary>
         /// Locks the output's window against the user.
         /// </summary>
-        public bool OutputLock { get; set; }
+        public bool OutputLock
+        {
+            get { return this.form.Output.OutputSelect.Locked; }
+            set { this.Run(() => this.form.Output.OutputSelect.Locked = value); }
+        }
 
         /// <summary>
         /// More than 0: the input stops after its next buffer.
@@ -395,19 +403,44 @@ namespace LORREVEX.AUDIOANALYZER
             this.form.Input.WaitReset();
         }
 
+        /// <summary>
+        /// Every curve display fits its Y axis to its curves again.
+        /// </summary>
         public void AutoScaleDisplays()
         {
-            throw new NotImplementedException("[windows-measure]");
+            this.Run(() =>
+            {
+                foreach (CurveDisplay display in this.mainForm.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
+                {
+                    display.YScale = 0;
+                    display.Invalidate();
+                }
+            });
         }
 
+        /// <summary>
+        /// The FFT displays span 0 .. 1 / factor (CurveDisplay.YScale).
+        /// </summary>
         public void ScaleFFTDisplay(double factor)
         {
-            throw new NotImplementedException("[windows-measure]");
+            this.Run(() =>
+            {
+                this.form.Input.FFTDisplay.YScale = this.form.Input.EmbeddedFFTDisplay.YScale = factor;
+                this.form.Input.FFTDisplay.Invalidate();
+                this.form.Input.EmbeddedFFTDisplay.Invalidate();
+            });
         }
 
+        /// <summary>
+        /// The live display spans -1 / factor .. 1 / factor (CurveDisplay.YScale).
+        /// </summary>
         public void ScaleLiveDisplay(double factor)
         {
-            throw new NotImplementedException("[windows-measure]");
+            this.Run(() =>
+            {
+                this.form.Input.LiveDisplay.YScale = factor;
+                this.form.Input.LiveDisplay.Invalidate();
+            });
         }
 
         public void Reset()

@@ -46,8 +46,9 @@ namespace LORREVEX.Forms
             this.UPL = this.AddTool(new RS232(), "UPL - Reference", this.uPLToolStripMenuItem);
             this.Input.LiveDisplay = this.AddTool(new CurveDisplay(), "Display", this.displayToolStripMenuItem);
             this.Input.FFTDisplay = this.AddTool(new CurveDisplay(), "FFT", this.fFTToolStripMenuItem);
-            this.Input.EmbeddedFFTDisplay = this.AddTool(new CurveDisplay(), "Input FFT", null);
+            this.Input.EmbeddedFFTDisplay = this.InputSelect.FFTDisplay;
             this.Input.ImpedanceDisplay = this.AddTool(new CurveDisplay(), "Impedance display", this.impedanceDisplayToolStripMenuItem);
+            this.SetUpMeasureWindows();
 
             base.OnLoad(e);
         }
@@ -71,7 +72,7 @@ namespace LORREVEX.Forms
                 {
                     if (tool.Visible)
                     {
-                        tool.Invalidate(true);
+                        tool.RefreshReadings();
                     }
                 }
             }

@@ -59,6 +59,32 @@ namespace LORREVEX.Modules
         /// </summary>
         public static double[] Spectrum(double[] x, string windowType)
         {
+            double[] re, im;
+            double gain = Transformed(x, windowType, out re, out im);
+            double[] spectrum = new double[re.Length / 2];
+            for (int k = 0; k < spectrum.Length; k++)
+            {
+                double amplitude = Math.Sqrt(re[k] * re[k] + im[k] * im[k]) / gain;
+                spectrum[k] = k == 0 ? amplitude : amplitude * Math.Sqrt(2);
+            }
+            return spectrum;
+        }
+
+        /// <summary>
+        /// The phase (degrees, cosine at 0) of each bin of the spectrum Spectrum gives.
+        /// </summary>
+        public static double[] PhaseSpectrum(double[] x, string windowType)
+        {
+            double[] re, im;
+            Transformed(x, windowType, out re, out im);
+            return Enumerable.Range(0, re.Length / 2).Select(k => Math.Atan2(im[k], re[k]) * 180 / Math.PI).ToArray();
+        }
+
+        /// <summary>
+        /// The FFT of the first power of two samples of x, windowed; gives the window's gain.
+        /// </summary>
+        private static double Transformed(double[] x, string windowType, out double[] re, out double[] im)
+        {
             int n = 1;
             while (n * 2 <= x.Length)
             {
@@ -66,9 +92,10 @@ namespace LORREVEX.Modules
             }
             if (x.Length < 2)
             {
-                return new double[0];
+                n = 0;
             }
-            double[] re = new double[n], im = new double[n];
+            re = new double[n];
+            im = new double[n];
             double gain = 0;
             for (int i = 0; i < n; i++)
             {
@@ -77,13 +104,7 @@ namespace LORREVEX.Modules
                 gain += w;
             }
             Transform(re, im);
-            double[] spectrum = new double[n / 2];
-            for (int k = 0; k < n / 2; k++)
-            {
-                double amplitude = Math.Sqrt(re[k] * re[k] + im[k] * im[k]) / gain;
-                spectrum[k] = k == 0 ? amplitude : amplitude * Math.Sqrt(2);
-            }
-            return spectrum;
+            return gain;
         }
 
         private static double Window(string windowType, int i, int n)

@@ -344,6 +344,17 @@ namespace LORREVEX.Modules
         }
 
         /// <summary>
+        /// The phase (degrees) of each bin of the spectrum of the selection of a channel.
+        /// </summary>
+        public double[] GetPhase(int channel)
+        {
+            lock (this.dataLock)
+            {
+                return Analysis.PhaseSpectrum(this.Selection(channel), this.options.InputFFTWindowType);
+            }
+        }
+
+        /// <summary>
         /// The spectrum of the selection of a channel: the RMS of each bin, bin k at
         /// k * sample rate / (2 * length).
         /// </summary>

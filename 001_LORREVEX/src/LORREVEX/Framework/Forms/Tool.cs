@@ -1,7 +1,11 @@
 namespace LORREVEX.Framework.Forms
 {
     using System;
+    using System.Collections.Generic;
+    using System.Globalization;
     using System.Windows.Forms;
+
+    using LORREVEX.Framework.Tools;
 
     /// <summary>
     ///  Base of every tool window. A tool is bound to its menu item: a click shows or hides it
@@ -11,6 +15,10 @@ namespace LORREVEX.Framework.Forms
     public class Tool : Form
     {
         private ToolStripMenuItem menuItem;
+        private readonly List<Action> loaders = new List<Action>();
+        private TableLayoutPanel settingsTable;
+        private bool loading;
+        private bool locked;
 
         public Tool()
         {
@@ -43,6 +51,123 @@ namespace LORREVEX.Framework.Forms
             }
         }
 
+        /// <summary>
+        ///     Locks the window's controls against the user; its readings go on.
+        /// </summary>
+        public bool Locked
+        {
+            get
+            {
+                return this.locked;
+            }
+            set
+            {
+                this.locked = value;
+                foreach (Control control in this.Controls)
+                {
+                    control.Enabled = !value;
+                }
+            }
+        }
+
+        /// <summary>
+        ///     Called by the module's timer after new data: shows the current readings and
+        ///     settings.
+        /// </summary>
+        public virtual void RefreshReadings()
+        {
+            this.LoadSettings();
+            this.Invalidate(true);
+        }
+
+        /// <summary>
+        ///     Adds a setting row: the control shows what get gives, and a change by the user goes
+        ///     at once to set, as text (a check box gives "1" or "0"). A refused value is logged
+        ///     and the control shows the setting again.
+        /// </summary>
+        protected T AddSetting<T>(string label, T control, Func<object> get, Action<string> set) where T : Control
+        {
+            if (this.settingsTable == null)
+            {
+                this.settingsTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+                this.Controls.Add(this.settingsTable);
+            }
+            this.settingsTable.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
+            this.settingsTable.Controls.Add(control);
+            ComboBox comboBox = control as ComboBox;
+            NumericUpDown numeric = control as NumericUpDown;
+            CheckBox checkBox = control as CheckBox;
+            this.loaders.Add(() =>
+            {
+                object value = get();
+                if (checkBox != null)
+                {
+                    checkBox.Checked = Convert.ToBoolean(value);
+                }
+                else if (numeric != null)
+                {
+                    numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                }
+                else if (comboBox != null && comboBox.DropDownStyle == ComboBoxStyle.DropDownList)
+                {
+                    comboBox.SelectedIndex = comboBox.FindStringExact(Convert.ToString(value, CultureInfo.CurrentCulture));
+                }
+                else if (!control.Focused)
+                {
+                    control.Text = Convert.ToString(value, CultureInfo.CurrentCulture);
+                }
+            });
+            EventHandler changed = (sender, e) =>
+            {
+                if (this.loading)
+                {
+                    return;
+                }
+                try
+                {
+                    set(checkBox != null ? (checkBox.Checked ? "1" : "0") : numeric != null ? numeric.Value.ToString(CultureInfo.CurrentCulture) : control.Text);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Log(this.Text, LORREVEX.Options.LogLevel.Error, ex);
+                    this.LoadSettings();
+                }
+            };
+            if (comboBox != null)
+            {
+                comboBox.SelectedIndexChanged += changed;
+                if (comboBox.DropDownStyle == ComboBoxStyle.DropDown)
+                {
+                    comboBox.Validated += changed;
+                }
+            }
+            else if (numeric != null)
+            {
+                numeric.ValueChanged += changed;
+            }
+            else if (checkBox != null)
+            {
+                checkBox.CheckedChanged += changed;
+            }
+            return control;
+        }
+
+        /// <summary>
+        ///     Shows the settings again in the controls of AddSetting.
+        /// </summary>
+        protected void LoadSettings()
+        {
+            this.loading = true;
+            try
+            {
+                this.loaders.ForEach(load => load());
+            }
+            finally
+            {
+                this.loading = false;
+            }
+        }
+
         private void MenuItemClick(object sender, EventArgs e)
         {
             if (this.Visible)
@@ -59,6 +184,10 @@ namespace LORREVEX.Framework.Forms
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
+            if (this.Visible)
+            {
+                this.RefreshReadings();
+            }
             if (this.menuItem != null)
             {
                 this.menuItem.Checked = this.Visible;
