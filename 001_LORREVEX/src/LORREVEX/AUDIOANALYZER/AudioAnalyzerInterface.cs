@@ -87,6 +87,14 @@ namespace LORREVEX.AUDIOANALYZER
             {
                 this.Run(() => this.form.Output.SetRun(this.form.Output.Running));
             }
+            else if (name.StartsWith("AudioGain"))
+            {
+                this.Run(() => this.form.AudioGainSelect.Apply());
+            }
+            else if (name.StartsWith("AudioTransceiver"))
+            {
+                this.Run(() => this.form.AudioTransceiverSelect.Apply());
+            }
         }
 
         /// <summary>

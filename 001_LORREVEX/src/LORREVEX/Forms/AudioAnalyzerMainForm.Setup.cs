@@ -37,13 +37,15 @@ namespace LORREVEX.Forms
             this.Input.InputSelect = this.InputSelect;
             this.Output.OutputSelect = this.AddTool(new OutputSelect(), "Output", this.outputToolStripMenuItem);
             this.MixerOverview = this.AddTool(new MixerOverview(), "Mixer Overview", this.mixerOverviewToolStripMenuItem);
-            this.AudioGainSelect = this.AddTool(new AudioGainSelect(), "Audio gain", this.audioGainToolStripMenuItem);
             this.AudioGainSelectCommunication = this.AddTool(new RS232(), "Audio gain communication", this.audioGainCommunicationToolStripMenuItem);
-            this.AudioTransceiverSelect = this.AddTool(new AudioTransceiverSelect(), "AudioAnalyzer gain", this.audioTransceiverGainToolStripMenuItem);
+            this.AudioGainSelect = this.AddTool(new AudioGainSelect(this.audioAnalyzerOptionsData, this.AudioGainSelectCommunication), "Audio gain", this.audioGainToolStripMenuItem);
             this.AudioTransceiver = this.AddTool(new AudioTransceiver(), "AudioAnalyzer", this.audioTransceiverToolStripMenuItem);
+            this.AudioTransceiverSelect = this.AddTool(new AudioTransceiverSelect(this.audioAnalyzerOptionsData, this.AudioTransceiver), "AudioAnalyzer gain", this.audioTransceiverGainToolStripMenuItem);
             this.SPDIFTransceiver = this.AddTool(new SPDIFTransceiver(), "S/PDIF Transceiver", this.spdifTransceiverToolStripMenuItem);
-            this.SpdifTransceiverSetup = this.AddTool(new SPDIFTransceiverSetup(), "S/PDIF Transceiver setup", this.sPDIFTransceiverSetupToolStripMenuItem);
+            this.SpdifTransceiverSetup = this.AddTool(new SPDIFTransceiverSetup(this.SPDIFTransceiver), "S/PDIF Transceiver setup", this.sPDIFTransceiverSetupToolStripMenuItem);
             this.UPL = this.AddTool(new RS232(), "UPL - Reference", this.uPLToolStripMenuItem);
+            RS232 hmiCommunication = this.AddTool(new RS232(), "HMI Communication", this.hMICommunicationToolStripMenuItem);
+            this.AddTool(new HMIDisplay(this.Input, hmiCommunication), "HMI Display", this.hMIDisplayToolStripMenuItem);
             this.Input.LiveDisplay = this.AddTool(new CurveDisplay(), "Display", this.displayToolStripMenuItem);
             this.Input.FFTDisplay = this.AddTool(new CurveDisplay(), "FFT", this.fFTToolStripMenuItem);
             this.Input.EmbeddedFFTDisplay = this.AddTool(new CurveDisplay(), "Input FFT", null);
@@ -77,9 +79,21 @@ namespace LORREVEX.Forms
             }
         }
 
+        /// <summary>
+        /// Update Firmware of the S/PDIF transceiver, as for the AudioAnalyzer transceiver.
+        /// </summary>
         private void SPDIFTransceiverUpdateFirmwareToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[devices]");
+            try
+            {
+                this.Enabled = false;
+                LORREVEX.Framework.Tools.FirmwareHelper.UpdateFirmware(this.SPDIFTransceiver, "20XX1F2400", "20XX95");
+            }
+            catch (Exception ex)
+            {
+                LORREVEX.Framework.Tools.Logger.Log(this.GetType().ToString(), LogLevel.Error, ex);
+            }
+            this.Enabled = true;
         }
 
         private void OutputCalibrationToolStripMenuItemClick(object sender, EventArgs e)

@@ -1,11 +1,10 @@
-using LORREVEX.Framework.Forms;
-
 namespace LORREVEX.Forms
 {
     /// <summary>
-    /// Device &gt; S/PDIF transceiver.
+    /// Device &gt; S/PDIF transceiver: the S/PDIF transceiver hardware, on its serial link like the
+    /// AudioAnalyzer transceiver.
     /// </summary>
-    public class SPDIFTransceiver : Tool
+    public class SPDIFTransceiver : AudioTransceiver
     {
     }
 }
