@@ -2,7 +2,8 @@
 // It is a loopback card named "AudioAnalyzer" with the lines "Analog" and "Digital": what the
 // program's output plays on a channel of a line, its input records on the same channel of that
 // line, each side at the sample rate it set. Recording runs in real time: a buffer of n samples
-// at rate r takes n / r seconds.
+// at rate r takes n / r seconds. For an impedance measurement a load can be wired between a
+// channel's output and input (Load, SeriesResistor; SOUNDCARD_LOAD="<load ohms>" sets both channels).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -23,6 +24,21 @@ namespace SoundCard
 
         private static readonly Stopwatch clock = Stopwatch.StartNew();
         private static readonly Dictionary<string, Playback> playing = new Dictionary<string, Playback>();
+
+        /// <summary>
+        /// The resistor through which the output drives a load.
+        /// </summary>
+        public static double SeriesResistor = 1000;
+
+        /// <summary>
+        /// The load (ohms) across each channel's input; infinite (no load) leaves the plain loopback.
+        /// </summary>
+        public static readonly double[] Load = { LoadSetting(), LoadSetting() };
+
+        private static double LoadSetting()
+        {
+            return double.Parse(Environment.GetEnvironmentVariable("SOUNDCARD_LOAD") ?? "Infinity", System.Globalization.CultureInfo.InvariantCulture);
+        }
 
         private class Playback
         {
@@ -59,13 +75,25 @@ namespace SoundCard
         }
 
         /// <summary>
+        /// The index of the output sample a playing line plays now, the index render is asked for.
+        /// </summary>
+        public static long Position(string device, string line)
+        {
+            lock (playing)
+            {
+                return (long)Math.Floor(clock.Elapsed.TotalSeconds * playing[Key(device, line)].SampleRate);
+            }
+        }
+
+        /// <summary>
         /// Records count samples of both channels of a line at sampleRate: waits until they have
         /// passed, then returns what the output played meanwhile (silence where nothing played).
         /// </summary>
         public static double[][] Record(string device, string line, uint sampleRate, int count)
         {
             string key = Key(device, line);
-            double start = clock.Elapsed.TotalSeconds;
+            // On the input's sample clock, so that at equal rates the output samples are taken as played.
+            double start = Math.Floor(clock.Elapsed.TotalSeconds * sampleRate) / sampleRate;
             double end = start + count / (double)sampleRate;
             int wait = (int)((end - clock.Elapsed.TotalSeconds) * 1000);
             if (wait > 0)
@@ -93,12 +121,14 @@ namespace SoundCard
             double offset = start * playback.SampleRate - first;
             for (int channel = 0; channel < 2; channel++)
             {
+                double divider = double.IsInfinity(Load[channel]) ? 1 : Load[channel] / (SeriesResistor + Load[channel]);
                 for (int i = 0; i < count; i++)
                 {
                     double position = offset + i * ratio;
                     int index = (int)position;
                     double fraction = position - index;
                     result[channel][i] = played[channel][index] * (1 - fraction) + played[channel][Math.Min(index + 1, needed - 1)] * fraction;
+                    result[channel][i] *= divider;
                 }
             }
             return result;

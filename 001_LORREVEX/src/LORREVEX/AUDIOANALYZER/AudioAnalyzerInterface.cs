@@ -28,6 +28,7 @@ namespace LORREVEX.AUDIOANALYZER
         private MainForm mainForm;
         private InvokeLevel invokeLevel = InvokeLevel.Invoke;
         private readonly ScriptInterface script = new ScriptInterface();
+        private double[] impedanceData = new double[0];
 
         public AudioAnalyzerInterface(AudioAnalyzerMainForm form)
         {
@@ -275,16 +276,19 @@ namespace LORREVEX.AUDIOANALYZER
             set { this.Options.Smooth = value; this.OnSettingChanged("Smooth"); }
         }
 
+        /// <summary>
+        /// The RMS of the sweep at its start: SweepAmplitudeStartVolt times the RMS of its wave form.
+        /// </summary>
         public double SweepAmplitudeStartRMS
         {
-            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
-            set { throw new NotImplementedException("[sweep-filter-impedance]"); }
+            get { return this.SweepAmplitudeStartVolt * LORREVEX.Modules.Output.RmsFactor(this.SweepWaveForm); }
+            set { this.SweepAmplitudeStartVolt = value / LORREVEX.Modules.Output.RmsFactor(this.SweepWaveForm); }
         }
 
         public double SweepAmplitudeStopRMS
         {
-            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
-            set { throw new NotImplementedException("[sweep-filter-impedance]"); }
+            get { return this.SweepAmplitudeStopVolt * LORREVEX.Modules.Output.RmsFactor(this.SweepWaveForm); }
+            set { this.SweepAmplitudeStopVolt = value / LORREVEX.Modules.Output.RmsFactor(this.SweepWaveForm); }
         }
 
         /// <summary>
@@ -332,9 +336,13 @@ namespace LORREVEX.AUDIOANALYZER
             set { this.CheckName("ImpedanceWaveForm", value); this.Options.ImpedanceWaveForm = value; this.OnSettingChanged("ImpedanceWaveForm"); }
         }
 
+        /// <summary>
+        /// The result of the last StartImpedance: one impedance (ohms) per frequency of
+        /// Modules.Impedance.Frequencies, for channel 1 when it was active, then for channel 2.
+        /// </summary>
         public double[] ImpedanceData
         {
-            get { throw new NotImplementedException("[sweep-filter-impedance]"); }
+            get { return this.impedanceData; }
         }
 
         public ScriptInterface Script
@@ -372,7 +380,11 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void AllFiltersOff()
         {
-            throw new NotImplementedException("[sweep-filter-impedance]");
+            for (int index = 1; index <= 10; index++)
+            {
+                this.Filter(index).ActiveCh1 = false;
+                this.Filter(index).ActiveCh2 = false;
+            }
         }
 
         public bool IsInputCalibrated()
@@ -422,17 +434,24 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void StartSweep()
         {
-            throw new NotImplementedException("[sweep-filter-impedance]");
+            this.Run(() => this.form.Output.StartSweep());
         }
 
         public void StopSweep()
         {
-            throw new NotImplementedException("[sweep-filter-impedance]");
+            this.Run(() => this.form.Output.StopSweep());
         }
 
+        /// <summary>
+        /// Measures the impedance (ImpedanceData) and shows it in the impedance display.
+        /// </summary>
         public void StartImpedance()
         {
-            throw new NotImplementedException("[sweep-filter-impedance]");
+            this.Run(() =>
+            {
+                this.impedanceData = LORREVEX.Modules.Impedance.Measure(this.Options, this.form.Input, this.form.Output);
+                this.form.Input.ImpedanceDisplay.Invalidate(true);
+            });
         }
 
         public void SavePreset(string value)

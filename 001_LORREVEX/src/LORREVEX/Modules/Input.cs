@@ -39,6 +39,7 @@ namespace LORREVEX.Modules
         public Input(AudioAnalyzerOptionsData options)
         {
             this.options = options;
+            this.Filters = new InputFilter(options);
             this.AllValues = new double[Enum.GetValues(typeof(ValueType)).Length][];
             for (int i = 0; i < this.AllValues.Length; i++)
             {
@@ -47,6 +48,11 @@ namespace LORREVEX.Modules
         }
 
         public InputSelect InputSelect { get; set; }
+
+        /// <summary>
+        /// The filters 1-10, acting on each recorded buffer before its analysis.
+        /// </summary>
+        public InputFilter Filters { get; private set; }
         public CurveDisplay LiveDisplay { get; set; }
         public CurveDisplay FFTDisplay { get; set; }
         public CurveDisplay EmbeddedFFTDisplay { get; set; }
@@ -170,6 +176,7 @@ namespace LORREVEX.Modules
                         channel[i] = Math.Round(Math.Max(-1, Math.Min(1, channel[i])) * steps) / steps;
                     }
                 }
+                this.Filters.Apply(samples, rate);
                 if (this.Single > 0)
                 {
                     this.Single = 0;

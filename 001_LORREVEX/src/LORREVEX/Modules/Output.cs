@@ -6,8 +6,9 @@ using LORREVEX.Options;
 namespace LORREVEX.Modules
 {
     /// <summary>
-    /// The analyzer's output module: plays the active generators of each channel, added up, on
-    /// the output device while it runs.
+    /// The analyzer's output module: plays the active generators of each channel and the sweep,
+    /// added up, on the output device while it runs; while an impedance measurement runs, its
+    /// signal instead on the impedance channels.
     /// </summary>
     public class Output
     {
@@ -25,6 +26,11 @@ namespace LORREVEX.Modules
         private readonly Random noise = new Random();
         private string playingDevice;
         private string playingLine;
+
+        /// <summary>
+        /// The output time (seconds) at which the first loop of the sweep begins; NaN: no sweep.
+        /// </summary>
+        private double sweepStart = double.NaN;
 
         public Output(AudioAnalyzerOptionsData options)
         {
@@ -55,6 +61,104 @@ namespace LORREVEX.Modules
                 this.playingDevice = this.options.OutputMixerDevice;
                 this.playingLine = this.options.OutputMixerLine;
             }
+        }
+
+        /// <summary>
+        /// The frequency the impedance measurement plays while it runs, else 0.
+        /// </summary>
+        public double ImpedanceFrequency { get; set; }
+
+        /// <summary>
+        /// The output's time now: seconds of played output samples.
+        /// </summary>
+        private double Now
+        {
+            get { return SoundCard.Device.Position(this.playingDevice, this.playingLine) / (double)this.options.OutputSampleRate; }
+        }
+
+        /// <summary>
+        /// Starts the sweep, SweepDelay seconds from now, for SweepLoops sweeps of SweepDuration
+        /// seconds each; starts the output if it is stopped.
+        /// </summary>
+        public void StartSweep()
+        {
+            if (!this.Running)
+            {
+                this.SetRun(true);
+            }
+            this.sweepStart = this.Now + this.options.SweepDelay;
+        }
+
+        public void StopSweep()
+        {
+            this.sweepStart = double.NaN;
+        }
+
+        /// <summary>
+        /// True from StartSweep until the last loop has played or StopSweep.
+        /// </summary>
+        public bool SweepRunning
+        {
+            get { return this.Running && this.Now < this.sweepStart + this.options.SweepDuration * this.options.SweepLoops; }
+        }
+
+        /// <summary>
+        /// The frequency the sweep plays now; 0 outside the sweep (also during its delay).
+        /// </summary>
+        public double SweepFrequency
+        {
+            get
+            {
+                double x = this.Running ? this.SweepFraction(this.Now) : -1;
+                return x < 0 ? 0 : this.SweepFrequencyAt(x);
+            }
+        }
+
+        /// <summary>
+        /// How far the sweep loop playing at output time t is, 0..1; -1 when none plays then.
+        /// </summary>
+        private double SweepFraction(double t)
+        {
+            double duration = this.options.SweepDuration;
+            double elapsed = t - this.sweepStart;
+            if (!(elapsed >= 0 && elapsed < duration * this.options.SweepLoops))
+            {
+                return -1;
+            }
+            return elapsed % duration / duration;
+        }
+
+        /// <summary>
+        /// True when the sweep runs logarithmically from SweepFrequencyStart to SweepFrequencyStop
+        /// (both above 0 and unequal), else linearly.
+        /// </summary>
+        private bool LogarithmicSweep
+        {
+            get { return this.options.SweepFrequencyStart > 0 && this.options.SweepFrequencyStop > 0 && this.options.SweepFrequencyStart != this.options.SweepFrequencyStop; }
+        }
+
+        private double SweepFrequencyAt(double x)
+        {
+            double f0 = this.options.SweepFrequencyStart, f1 = this.options.SweepFrequencyStop;
+            return this.LogarithmicSweep ? f0 * Math.Pow(f1 / f0, x) : f0 + (f1 - f0) * x;
+        }
+
+        /// <summary>
+        /// The sweep's value on a channel at the fraction x of its loop: frequency, amplitude and
+        /// phase move from their start to their stop values.
+        /// </summary>
+        private double Sweep(int channel, double x)
+        {
+            AudioAnalyzerOptionsData o = this.options;
+            double f0 = o.SweepFrequencyStart, f1 = o.SweepFrequencyStop, duration = o.SweepDuration;
+            // The phase in cycles is the integral of the frequency over the time played.
+            double cycles = this.LogarithmicSweep
+                ? f0 * duration * (Math.Pow(f1 / f0, x) - 1) / Math.Log(f1 / f0)
+                : (f0 * x + (f1 - f0) * x * x / 2) * duration;
+            double phase = channel == 0 ? o.SweepPhaseStartCh1 + (o.SweepPhaseStopCh1 - o.SweepPhaseStartCh1) * x
+                : o.SweepPhaseStartCh2 + (o.SweepPhaseStopCh2 - o.SweepPhaseStartCh2) * x;
+            double amplitude = o.SweepAmplitudeStartVolt + (o.SweepAmplitudeStopVolt - o.SweepAmplitudeStartVolt) * x;
+            return amplitude * this.Shape(o.SweepWaveForm, cycles + phase / 360.0);
         }
 
         /// <summary>
@@ -139,8 +243,8 @@ namespace LORREVEX.Modules
 
         /// <summary>
         /// The output samples from output sample index start: the active generators of each
-        /// channel added up, times the channel's output gain, clipped to full scale and quantised
-        /// to the output bits.
+        /// channel and the sweep added up (or the impedance signal), times the channel's output
+        /// gain, clipped to full scale and quantised to the output bits.
         /// </summary>
         private double[][] Render(long start, int count)
         {
@@ -154,11 +258,23 @@ namespace LORREVEX.Modules
                 {
                     double t = (start + i) / rate;
                     double value = 0;
-                    foreach (GeneratorData g in this.options.Generators)
+                    if (this.ImpedanceFrequency > 0 && (channel == 0 ? this.options.ImpedanceActiveCh1 : this.options.ImpedanceActiveCh2))
                     {
-                        if (channel == 0 ? g.ActiveCh1 : g.ActiveCh2)
+                        value = (double)this.options.ImpedanceAmplitude * this.Shape(this.options.ImpedanceWaveForm, this.ImpedanceFrequency * t);
+                    }
+                    else
+                    {
+                        foreach (GeneratorData g in this.options.Generators)
                         {
-                            value += this.Generate(g, channel, t);
+                            if (channel == 0 ? g.ActiveCh1 : g.ActiveCh2)
+                            {
+                                value += this.Generate(g, channel, t);
+                            }
+                        }
+                        double x = this.SweepFraction(t);
+                        if (x >= 0 && (channel == 0 ? this.options.SweepActiveCh1 : this.options.SweepActiveCh2))
+                        {
+                            value += this.Sweep(channel, x);
                         }
                     }
                     value = Math.Max(-1, Math.Min(1, value * gain));

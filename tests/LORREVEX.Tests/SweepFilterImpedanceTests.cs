@@ -1,0 +1,72 @@
+using System;
+using System.Diagnostics;
+using System.Threading;
+
+using LORREVEX.Forms;
+using Xunit;
+
+namespace LORREVEX.Tests
+{
+    public class SweepFilterImpedanceTests : IDisposable
+    {
+        private readonly AudioAnalyzerMainForm form = Analyzer.Start("SweepFilterImpedanceTest");
+
+        public void Dispose()
+        {
+            SoundCard.Device.Load[0] = double.PositiveInfinity;
+            Analyzer.Stop(this.form);
+        }
+
+        [Fact]
+        public void SweepMovesFromStartToStopFrequencyThenEnds()
+        {
+            this.form.SetValue("SweepFrequencyStart", "500");
+            this.form.SetValue("SweepFrequencyStop", "4000");
+            this.form.SetValue("SweepDuration", "1.5");
+            this.form.SetValue("SweepActiveCh1", "1");
+            Stopwatch clock = Stopwatch.StartNew();
+            this.form.SetEvent("StartSweep");
+            double first = this.form.GetValue("AnalogInput.Ch1.Frequency");
+            Thread.Sleep(1200 - (int)clock.ElapsedMilliseconds);
+            double later = this.form.GetValue("AnalogInput.Ch1.Frequency");
+            Thread.Sleep(1700 - (int)clock.ElapsedMilliseconds);
+            Assert.InRange(first, 480, 700);
+            Assert.InRange(later, 2500, 4000);
+            Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0, 0.001);
+        }
+
+        [Fact]
+        public void LowPassLowersOnlyToneAboveCornerUntilAllFiltersOff()
+        {
+            this.form.SetValue("Generator1.Frequency", "200");
+            this.form.SetValue("Generator1.ActiveCh1", "1");
+            this.form.SetValue("Generator1.ActiveCh2", "1");
+            this.form.SetValue("OutputRun", "1");
+            this.form.SetValue("Filter1.FilterType", "LowPass");
+            this.form.SetValue("Filter1.FrequencyStop", "1000");
+            this.form.SetValue("Filter1.FilterOrder", "4");
+            this.form.SetValue("Filter1.ActiveCh1", "1");
+            Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0.69, 0.72);
+
+            this.form.SetValue("Generator1.Frequency", "5000");
+            Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0, 0.02);
+            Assert.InRange(this.form.GetValue("AnalogInput.Ch2.RMS"), 0.69, 0.72);
+
+            this.form.SetEvent("AllFiltersOff");
+            Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0.69, 0.72);
+            Assert.ThrowsAny<Exception>(() => this.form.SetValue("Filter1.FilterType", "Comb"));
+        }
+
+        [Fact]
+        public void ImpedanceRunGivesTheLoadAtEachFrequency()
+        {
+            SoundCard.Device.Load[0] = 100;
+            this.form.SetValue("Impedance.ActiveCh1", "1");
+            this.form.SetValue("Impedance.UsedResistor", "1000");
+            this.form.SetEvent("StartImpedance");
+            double[] data = this.form.GetStream("ImpedanceData", false, "");
+            Assert.Equal(LORREVEX.Modules.Impedance.Frequencies.Length, data.Length);
+            Assert.All(data, z => Assert.InRange(z, 98, 102));
+        }
+    }
+}
