@@ -56,5 +56,15 @@ namespace LORREVEX.Tests
             Assert.True(scripts.WaitForUserScript("loop", 5000));
             Assert.Equal("loop: stopped", scripts.UserScript().Result);
         }
+
+        [Fact]
+        public void ScriptCurveDisplayShowsTheHandedData()
+        {
+            AudioAnalyzerComServer.AudioAnalyzerInterface.Script.SetScriptCurveDisplay("Card", new double[,] { { 1, 2, 3 }, { 4, 5, 6 } }, 1000, new[] { "U", "I" }, false, true, new bool[2], new int[2], new double[2], new double[2], new[] { "V", "A" });
+            LORREVEX.Forms.CurveData shown = this.form.ScriptCurveDisplay.GetCurves();
+            Assert.Equal(new[] { "U (V)", "I (A)" }, shown.Curves.ConvertAll(c => c.Name));
+            Assert.Equal(new[] { 4.0, 5, 6 }, shown.Curves[1].Y);
+            Assert.Equal(0.002, shown.Curves[1].X[2], 9);
+        }
     }
 }

@@ -15,6 +15,7 @@ namespace LORREVEX.Framework.Forms
         private ScriptInterface scriptInterface;
         private ScriptEditor scriptEditor;
         private VirtualInterfaceSelector virtualInterfaceSelector;
+        private LORREVEX.Forms.CurveDisplay scriptCurveDisplay;
 
         /// <summary>
         ///     The user scripts of the project.
@@ -45,6 +46,31 @@ namespace LORREVEX.Framework.Forms
                 }
                 return this.scriptEditor;
             }
+        }
+
+        /// <summary>
+        ///     Script &gt; Curve display &gt; Script curve display: the curves scripts hand over.
+        /// </summary>
+        public LORREVEX.Forms.CurveDisplay ScriptCurveDisplay
+        {
+            get { return this.scriptCurveDisplay; }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            this.scriptCurveDisplay = new LORREVEX.Forms.CurveDisplay { Text = "Script curve display" };
+            this.RegisterTool(this.scriptCurveDisplay, this.scriptCurveDisplayToolStripMenuItem);
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        ///     Shows curve data in the script curve display.
+        /// </summary>
+        public void SetScriptCurveDisplay(LORREVEX.Forms.CurveData data)
+        {
+            this.scriptCurveDisplay.Source = () => data;
+            this.scriptCurveDisplay.SetDataDisplayTitle(data.Title, this.scriptCurveDisplay.BackColor);
+            this.scriptCurveDisplay.RefreshReadings();
         }
 
         /// <summary>
@@ -117,7 +143,21 @@ namespace LORREVEX.Framework.Forms
 
         private void ScriptCurveDisplayImportToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[scripts]");
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Curve - Data(*.xml)|*.xml", Title = "Import curve data" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    try
+                    {
+                        this.SetScriptCurveDisplay(LORREVEX.Forms.CurveData.Load(dialog.FileName));
+                        this.scriptCurveDisplay.Show();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, "Import curve data", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
         }
 
         private void deleteLogicDesignersToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)

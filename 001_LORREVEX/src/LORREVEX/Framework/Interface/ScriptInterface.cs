@@ -159,7 +159,19 @@ namespace LORREVEX.Framework.Interface
 
         public void SetScriptCurveDisplay(string cardName, double[,] data, double samplesPerSecond, string[] dataNames, bool setAllChannelsInOneGrahph, bool allChannelsInOneGrahph, bool[] scaleRight, int[] displayIndex, double[] minimum, double[] maximum, string[] units)
         {
-            throw new NotImplementedException("[scripts]");
+            LORREVEX.Forms.CurveData curves = new LORREVEX.Forms.CurveData { Title = cardName, XName = "Time (s)" };
+            for (int channel = 0; channel < data.GetLength(0); channel++)
+            {
+                double[] y = new double[data.GetLength(1)];
+                for (int i = 0; i < y.Length; i++)
+                {
+                    y[i] = data[channel, i];
+                }
+                string name = dataNames != null && channel < dataNames.Length ? dataNames[channel] : "Channel " + (channel + 1);
+                string unit = units != null && channel < units.Length ? " (" + units[channel] + ")" : "";
+                curves.Curves.Add(new LORREVEX.Forms.Curve { Name = name + unit, X = Enumerable.Range(0, y.Length).Select(i => i / samplesPerSecond).ToArray(), Y = y });
+            }
+            this.mainForm.Invoke(new Action(() => this.mainForm.SetScriptCurveDisplay(curves)));
         }
 
         /// <summary>
