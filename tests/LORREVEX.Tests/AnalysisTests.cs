@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using LORREVEX.Forms;
 using Xunit;
@@ -67,6 +68,17 @@ namespace LORREVEX.Tests
             Assert.Equal((rising + 48 - 20) % 48, this.form.GetValue("AnalogInput.Ch1.FindRisingIndex.Stored") % 48, 0);
             Assert.Throws<Exception>(() => this.form.SetValue("AnalogInput.StartIndex", "-21"));
             Assert.Throws<Exception>(() => this.form.SetValue("AnalogInput.EndIndex", "0"));
+        }
+
+        [Fact]
+        public void SmoothAveragesTheDisplayedSamples()
+        {
+            this.form.GetValue("AnalogInput.Ch1.RMS");
+            this.form.SetValue("Smooth", "48");
+            // The mean over one whole period of the 1 kHz sine (48 samples) is zero.
+            double[] shown = this.form.Input.LiveDisplay.GetCurves().Curves[0].Y;
+            Assert.InRange(shown.Skip(48).Take(4000).Max(), 0, 0.05);
+            Assert.Equal(1, this.form.Input.GetData(0).Max(), 2);
         }
     }
 }

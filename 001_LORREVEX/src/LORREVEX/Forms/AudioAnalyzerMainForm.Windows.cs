@@ -13,7 +13,7 @@ namespace LORREVEX.Forms
         {
             LORREVEX.Modules.Input input = this.Input;
             this.InputSelect.OptionsWindow = this.InputSelectOptions;
-            input.LiveDisplay.Source = () => CurveData.FromChannels("Display", "Time (s)", 1.0 / input.LastSampleRate, input.GetData(0), input.GetData(1));
+            input.LiveDisplay.Source = () => CurveData.FromChannels("Display", "Time (s)", 1.0 / input.LastSampleRate, input.GetDisplayData(0), input.GetDisplayData(1));
             input.FFTDisplay.Source = () =>
             {
                 double[] ch1 = input.GetFFT(0), ch2 = input.GetFFT(1);

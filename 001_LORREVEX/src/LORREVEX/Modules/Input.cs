@@ -351,6 +351,32 @@ namespace LORREVEX.Modules
         }
 
         /// <summary>
+        /// The samples of a channel as the display shows them: each the mean of Smooth samples
+        /// around it (Smooth 0 or 1 leaves them as recorded).
+        /// </summary>
+        public double[] GetDisplayData(int channel)
+        {
+            double[] data = this.GetData(channel);
+            int smooth = this.options.Smooth;
+            if (smooth <= 1)
+            {
+                return data;
+            }
+            double[] smoothed = new double[data.Length];
+            for (int i = 0; i < data.Length; i++)
+            {
+                int from = Math.Max(0, i - smooth / 2), to = Math.Min(data.Length, from + smooth);
+                double sum = 0;
+                for (int j = from; j < to; j++)
+                {
+                    sum += data[j];
+                }
+                smoothed[i] = sum / (to - from);
+            }
+            return smoothed;
+        }
+
+        /// <summary>
         /// The phase (degrees) of each bin of the spectrum of the selection of a channel.
         /// </summary>
         public double[] GetPhase(int channel)
