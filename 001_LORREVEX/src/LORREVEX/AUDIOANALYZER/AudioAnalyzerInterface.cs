@@ -437,12 +437,12 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void SavePreset(string value)
         {
-            throw new NotImplementedException("[project]");
+            this.Run(() => this.mainForm.SavePreset(value));
         }
 
         public void LoadPreset(string value)
         {
-            throw new NotImplementedException("[project]");
+            this.Run(() => this.mainForm.LoadPreset(value));
         }
 
         #endregion

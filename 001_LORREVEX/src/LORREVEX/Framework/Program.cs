@@ -1,7 +1,10 @@
 namespace LORREVEX.Framework
 {
     using System;
+    using System.Reflection;
     using System.Windows.Forms;
+
+    using Microsoft.Win32;
 
     /// <summary>
     ///  The start settings of one program run, as the client library's OpenToolmonitorEx passes
@@ -75,12 +78,39 @@ namespace LORREVEX.Framework
             return program;
         }
 
+        /// <summary>
+        ///     The start settings kept for a start without arguments (Project > Start up options).
+        /// </summary>
+        public static Program LoadStartSettings()
+        {
+            Program program = new Program();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(LORREVEX.Framework.Forms.MainForm.SettingsKey + @"\StartSettings"))
+            {
+                foreach (PropertyInfo property in typeof(Program).GetProperties())
+                {
+                    property.SetValue(program, Convert.ChangeType(key.GetValue(property.Name, property.GetValue(program, null)), property.PropertyType), null);
+                }
+            }
+            return program;
+        }
+
+        public void SaveStartSettings()
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(LORREVEX.Framework.Forms.MainForm.SettingsKey + @"\StartSettings"))
+            {
+                foreach (PropertyInfo property in typeof(Program).GetProperties())
+                {
+                    key.SetValue(property.Name, property.GetValue(this, null).ToString());
+                }
+            }
+        }
+
         [STAThread]
         public static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new LORREVEX.Forms.AudioAnalyzerMainForm(Parse(args)));
+            Application.Run(new LORREVEX.Forms.AudioAnalyzerMainForm(args.Length == 0 ? LoadStartSettings() : Parse(args)));
         }
     }
 }

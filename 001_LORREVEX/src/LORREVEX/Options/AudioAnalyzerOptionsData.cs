@@ -3,8 +3,8 @@ using System;
 namespace LORREVEX.Options
 {
     /// <summary>
-    /// Every setting of the analyzer: input, output, generators, filters, sweep, impedance and
-    /// devices. The project keeps it as XML.
+    /// Every setting of the analyzer: input, output, generators, filters, sweep, impedance,
+    /// devices and the stab data settings. The project keeps it as XML.
     /// </summary>
     [Serializable]
     public class AudioAnalyzerOptionsData : LORREVEX.Framework.Options.OptionsBase
@@ -82,6 +82,15 @@ namespace LORREVEX.Options
         public decimal ImpedanceAmplitude { get; set; } = 1;
         public decimal ImpedanceUsedResistor { get; set; } = 1000;
         public string ImpedanceWaveForm { get; set; } = "Sine";
+        #endregion
+
+        #region Stab data
+        public int StabDataCount { get; set; }
+        public int StabDataMaxCount { get; set; }
+        public double StabDataTolerance { get; set; }
+        public double StabDataMin { get; set; }
+        public double StabDataMax { get; set; }
+        public bool StabDataUseAva { get; set; }
         #endregion
     }
 

@@ -8,56 +8,6 @@ namespace LORREVEX.Framework.Forms
     /// </summary>
     public partial class MainForm
     {
-        private void SaveToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void SaveAsToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void LoadToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void RestoreToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void ImportToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void clearListToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void startSettingsToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void importFromOptionsXmlToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void CloseAllToolStripMenuItemClick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
-        private void AutoSaveTimerTick(object sender, EventArgs e)
-        {
-            throw new NotImplementedException("[project]");
-        }
-
         private void LocalToolStripMenuItemClick(object sender, EventArgs e)
         {
             throw new NotImplementedException("[main-window]");

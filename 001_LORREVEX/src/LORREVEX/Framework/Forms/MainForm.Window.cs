@@ -22,11 +22,13 @@ namespace LORREVEX.Framework.Forms
         {
             this.Program = new LORREVEX.Framework.Program();
             this.InitializeComponent();
+            this.InitializeProject();
         }
 
         public MainForm(LORREVEX.Framework.Program program) : this()
         {
             this.Program = program;
+            this.UpdateTitle();
         }
 
         /// <summary>
@@ -139,6 +141,17 @@ namespace LORREVEX.Framework.Forms
         private void MainFormShown(object sender, EventArgs e)
         {
             this.OpenRemoteChannel();
+            if (this.Program.Setup != "")
+            {
+                try
+                {
+                    this.LoadProject(this.Program.Setup);
+                }
+                catch (Exception ex)
+                {
+                    this.SetLastError(ex);
+                }
+            }
             this.pleaseWaitPanel.Visible = false;
             this.dockPanel.Visible = true;
             this.mainMenuStrip.Visible = true;

@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+
+using LORREVEX.Framework.Options;
+
+namespace LORREVEX.Forms
+{
+    public partial class AudioAnalyzerMainForm
+    {
+        /// <summary>
+        /// The framework's options and the analyzer's settings, with the stab data settings
+        /// brought in.
+        /// </summary>
+        protected override List<OptionsBase> GetOptions()
+        {
+            List<OptionsBase> options = base.GetOptions();
+            this.audioAnalyzerOptionsData.StabDataCount = this.minCount;
+            this.audioAnalyzerOptionsData.StabDataMaxCount = this.maxCount;
+            this.audioAnalyzerOptionsData.StabDataTolerance = this.tolerance;
+            this.audioAnalyzerOptionsData.StabDataMin = this.min;
+            this.audioAnalyzerOptionsData.StabDataMax = this.max;
+            this.audioAnalyzerOptionsData.StabDataUseAva = this.useAva;
+            options.Add(this.audioAnalyzerOptionsData);
+            return options;
+        }
+
+        /// <summary>
+        /// Takes over the stab data settings and starts input and output again, so that the
+        /// settings take effect.
+        /// </summary>
+        protected override void ApplyOptions()
+        {
+            this.minCount = this.audioAnalyzerOptionsData.StabDataCount;
+            this.maxCount = this.audioAnalyzerOptionsData.StabDataMaxCount;
+            this.tolerance = this.audioAnalyzerOptionsData.StabDataTolerance;
+            this.min = this.audioAnalyzerOptionsData.StabDataMin;
+            this.max = this.audioAnalyzerOptionsData.StabDataMax;
+            this.useAva = this.audioAnalyzerOptionsData.StabDataUseAva;
+            if (this.Input.Running)
+            {
+                this.Input.SetRun(false);
+                this.Input.SetRun(true);
+            }
+            this.Output.SetRun(this.Output.Running);
+            base.ApplyOptions();
+        }
+    }
+}
