@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 using LORREVEX.Framework.Options;
 
@@ -42,6 +43,16 @@ namespace LORREVEX.Forms
             }
             this.Output.SetRun(this.Output.Running);
             base.ApplyOptions();
+        }
+
+        /// <summary>
+        /// A closed analyzer stops its input and output.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            this.Input.SetRun(false);
+            this.Output.SetRun(false);
+            base.OnFormClosed(e);
         }
     }
 }

@@ -20,7 +20,6 @@ namespace LORREVEX.Framework.Forms
 
         private readonly List<string> registeredNames = new List<string>();
         private readonly Queue<string> remoteEvents = new Queue<string>();
-        private string lastError = "";
 
         /// <summary>
         ///     Raised for each named-value call the trace shows: the call and its value.
@@ -107,12 +106,12 @@ namespace LORREVEX.Framework.Forms
 
         public string GetLastError()
         {
-            return this.lastError;
+            return LORREVEX.Framework.Tools.Logger.LastError;
         }
 
         public void ClearLastError()
         {
-            this.lastError = "";
+            LORREVEX.Framework.Tools.Logger.ClearLastError();
         }
 
         /// <summary>
@@ -120,9 +119,16 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         protected Exception SetLastError(Exception ex)
         {
-            this.lastError = ex.Message;
             LORREVEX.Framework.Tools.Logger.Log(this.Name, LORREVEX.Options.LogLevel.Error, ex.Message);
             return ex;
+        }
+
+        /// <summary>
+        ///     Shows a line in the trace window (scripts trace with it).
+        /// </summary>
+        public void Trace(string text)
+        {
+            this.Traced?.Invoke(text);
         }
 
         private void Trace(bool disableTrace, string traceInfo, string call)

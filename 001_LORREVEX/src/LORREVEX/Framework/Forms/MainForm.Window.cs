@@ -23,6 +23,7 @@ namespace LORREVEX.Framework.Forms
             this.Program = new LORREVEX.Framework.Program();
             this.InitializeComponent();
             this.InitializeProject();
+            this.InitializeControl();
         }
 
         public MainForm(LORREVEX.Framework.Program program) : this()
@@ -195,12 +196,17 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
-        ///     Shows the last error in the status strip.
+        ///     Shows the last error in the status strip and the new entries in the logger window.
         /// </summary>
         private void TimerTick(object sender, EventArgs e)
         {
             this.toolStripStatusLabel.Text = this.GetLastError();
             this.ClearErrorToolStripButton.Visible = this.GetLastError() != "";
+            string[] entries = LORREVEX.Framework.Tools.Logger.Entries;
+            if (this.loggerWindow.Visible && this.loggerWindow.Lines.Length != entries.Length)
+            {
+                this.loggerWindow.Lines = entries;
+            }
         }
 
         private void MainFormFormClosing(object sender, FormClosingEventArgs e)

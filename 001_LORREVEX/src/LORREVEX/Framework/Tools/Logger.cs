@@ -7,10 +7,12 @@ namespace LORREVEX.Framework.Tools
 
     /// <summary>
     ///  Collects the program's log entries; the logger window and the status strip show them.
+    ///  The message of the last entry of level Error is the program's last error.
     /// </summary>
     public static class Logger
     {
         private static readonly List<string> entries = new List<string>();
+        private static string lastError = "";
 
         public static void Log(string source, LogLevel level, Exception ex)
         {
@@ -23,6 +25,32 @@ namespace LORREVEX.Framework.Tools
             lock (entries)
             {
                 entries.Add(entry);
+                if (level == LogLevel.Error)
+                {
+                    lastError = message;
+                }
+            }
+        }
+
+        /// <summary>
+        ///     The message of the last error entry, or "" when there is none or it was cleared.
+        /// </summary>
+        public static string LastError
+        {
+            get
+            {
+                lock (entries)
+                {
+                    return lastError;
+                }
+            }
+        }
+
+        public static void ClearLastError()
+        {
+            lock (entries)
+            {
+                lastError = "";
             }
         }
 
