@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Forms;
@@ -19,7 +20,7 @@ namespace LORREVEX.Tests
 
         private ScriptInterface Script(string name, string main)
         {
-            this.form.UserScripts.Add(new ScriptSource { Name = name, Source = "using LORREVEX.Framework.Interface;\npublic class S : Script\n{\n    public override void Main()\n    {\n" + main + "\n    }\n}\n" });
+            this.form.EmbeddedFiles.Add(new LORREVEX.Framework.ProjectFileImport.EmbeddedFile { Name = name, Type = LORREVEX.Framework.ProjectFileImport.EmbeddedFileType.Script, Content = "using LORREVEX.Framework.Interface;\npublic class S : Script\n{\n    public override void Main()\n    {\n" + main + "\n    }\n}\n" });
             return AudioAnalyzerComServer.AudioAnalyzerInterface.Script;
         }
 
@@ -65,6 +66,21 @@ namespace LORREVEX.Tests
             Assert.Equal(new[] { "U (V)", "I (A)" }, shown.Curves.ConvertAll(c => c.Name));
             Assert.Equal(new[] { 4.0, 5, 6 }, shown.Curves[1].Y);
             Assert.Equal(0.002, shown.Curves[1].X[2], 9);
+        }
+
+        [Fact]
+        public void LogicDesignersAreKeptInTheProject()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            ProjectTests.Item(this.form.MainMenuStrip.Items, "New LogicDesigner...").PerformClick();
+            ProjectTests.Item(this.form.MainMenuStrip.Items, "New LogicDesigner...").PerformClick();
+            this.form.SaveProject(file);
+            System.Windows.Forms.ToolStripMenuItem delete = ProjectTests.Item(this.form.MainMenuStrip.Items, "Delete logic design");
+            delete.DropDownItems[0].PerformClick();
+            Assert.Equal(new[] { "LogicDesigner 2" }, this.form.LogicDesigners);
+            this.form.LoadProject(file);
+            Assert.Equal(new[] { "LogicDesigner 1", "LogicDesigner 2" }, this.form.Tools.OfType<LORREVEX.Framework.Forms.LogicDesigner>().Select(d => d.Text));
+            Assert.Equal(2, delete.DropDownItems.Count);
         }
     }
 }

@@ -6,6 +6,7 @@ namespace LORREVEX.Framework.Forms
     using System.Windows.Forms;
 
     using LORREVEX.Framework.Interface;
+    using LORREVEX.Framework.ProjectFileImport;
 
     /// <summary>
     ///  The user scripts and logic designers of the project and the Script menu.
@@ -20,14 +21,17 @@ namespace LORREVEX.Framework.Forms
         /// <summary>
         ///     The user scripts of the project.
         /// </summary>
-        public List<ScriptSource> UserScripts { get; } = new List<ScriptSource>();
+        public IEnumerable<EmbeddedFile> UserScripts
+        {
+            get { return this.EmbeddedFiles.Where(f => f.Type == EmbeddedFileType.Script); }
+        }
 
         /// <summary>
         ///     The names of the project's logic designers.
         /// </summary>
         public IEnumerable<string> LogicDesigners
         {
-            get { return this.Tools.OfType<LogicDesigner>().Select(d => d.Text); }
+            get { return this.EmbeddedFiles.Where(f => f.Type == EmbeddedFileType.LogicDesigner).Select(f => f.Name); }
         }
 
         public ScriptInterface ScriptInterface
@@ -87,19 +91,46 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         public LogicDesigner AddLogicDesigner(string name)
         {
+            if (!this.LogicDesigners.Contains(name))
+            {
+                this.EmbeddedFiles.Add(new EmbeddedFile { Name = name, Type = EmbeddedFileType.LogicDesigner });
+            }
             LogicDesigner designer = new LogicDesigner(name);
             ToolStripMenuItem item = new ToolStripMenuItem(name);
             this.layoutToolStripMenuItem.DropDownItems.Insert(this.layoutToolStripMenuItem.DropDownItems.IndexOf(this.deleteLogicDesignersToolStripSeparator), item);
             this.RegisterTool(designer, item);
-            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.Add(name);
+            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.Add(name).Name = name;
             return designer;
+        }
+
+        /// <summary>
+        ///     Gives each logic designer of the loaded project its window.
+        /// </summary>
+        private void LoadLogicDesigners()
+        {
+            foreach (LogicDesigner designer in this.Tools.OfType<LogicDesigner>().ToArray())
+            {
+                this.RemoveLogicDesigner(designer);
+            }
+            foreach (string name in this.LogicDesigners.ToArray())
+            {
+                this.AddLogicDesigner(name);
+            }
+        }
+
+        private void RemoveLogicDesigner(LogicDesigner designer)
+        {
+            this.layoutToolStripMenuItem.DropDownItems.Remove(designer.MenuItem);
+            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.RemoveByKey(designer.Text);
+            this.tools.Remove(designer);
+            designer.Dispose();
         }
 
         private void ScriptToolStripMenuItemClick(object sender, EventArgs e)
         {
-            if (this.ScriptEditor.ScriptName == "" && this.UserScripts.Count > 0)
+            if (this.ScriptEditor.ScriptName == "" && this.UserScripts.Any())
             {
-                this.ScriptEditor.OpenScript(this.UserScripts[0].Name);
+                this.ScriptEditor.OpenScript(this.UserScripts.First().Name);
             }
             this.ScriptEditor.Show();
             this.ScriptEditor.Activate();
@@ -162,11 +193,8 @@ namespace LORREVEX.Framework.Forms
 
         private void deleteLogicDesignersToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            LogicDesigner designer = this.Tools.OfType<LogicDesigner>().First(d => d.Text == e.ClickedItem.Text);
-            this.layoutToolStripMenuItem.DropDownItems.Remove(designer.MenuItem);
-            this.deleteLogicDesignersToolStripMenuItem.DropDownItems.Remove(e.ClickedItem);
-            this.tools.Remove(designer);
-            designer.Dispose();
+            this.EmbeddedFiles.RemoveAll(f => f.Type == EmbeddedFileType.LogicDesigner && f.Name == e.ClickedItem.Text);
+            this.RemoveLogicDesigner(this.Tools.OfType<LogicDesigner>().First(d => d.Text == e.ClickedItem.Text));
         }
     }
 }

@@ -20,7 +20,6 @@ namespace LORREVEX.Framework.Forms
 
         private readonly List<string> registeredNames = new List<string>();
         private readonly Queue<string> remoteEvents = new Queue<string>();
-        private string lastError = "";
 
         /// <summary>
         ///     Raised for each line the trace shows: the named-value calls with their values and what
@@ -108,12 +107,12 @@ namespace LORREVEX.Framework.Forms
 
         public string GetLastError()
         {
-            return this.lastError;
+            return LORREVEX.Framework.Tools.Logger.LastError;
         }
 
         public void ClearLastError()
         {
-            this.lastError = "";
+            LORREVEX.Framework.Tools.Logger.ClearLastError();
         }
 
         /// <summary>
@@ -121,7 +120,6 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         protected Exception SetLastError(Exception ex)
         {
-            this.lastError = ex.Message;
             LORREVEX.Framework.Tools.Logger.Log(this.Name, LORREVEX.Options.LogLevel.Error, ex.Message);
             return ex;
         }

@@ -5,7 +5,7 @@ namespace LORREVEX.Framework.Forms
     using System.Linq;
     using System.Windows.Forms;
 
-    using LORREVEX.Framework.Interface;
+    using LORREVEX.Framework.ProjectFileImport;
 
     /// <summary>
     ///  Script &gt; Script editor: the project's user scripts by name, the source of the chosen one
@@ -39,10 +39,10 @@ namespace LORREVEX.Framework.Forms
             };
             this.sourceTextBox.TextChanged += (s, e) =>
             {
-                ScriptSource script = this.Script;
+                EmbeddedFile script = this.Script;
                 if (script != null)
                 {
-                    script.Source = this.sourceTextBox.Text;
+                    script.Content = this.sourceTextBox.Text;
                 }
             };
         }
@@ -52,7 +52,7 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         public string ScriptName { get; private set; } = "";
 
-        private ScriptSource Script
+        private EmbeddedFile Script
         {
             get { return this.mainForm.UserScripts.FirstOrDefault(s => s.Name == this.ScriptName); }
         }
@@ -67,14 +67,14 @@ namespace LORREVEX.Framework.Forms
                 return;
             }
             this.ScriptName = name;
-            ScriptSource script = this.Script;
+            EmbeddedFile script = this.Script;
             if (script == null)
             {
-                script = new ScriptSource { Name = name, Source = Template };
-                this.mainForm.UserScripts.Add(script);
+                script = new EmbeddedFile { Name = name, Type = EmbeddedFileType.Script, Content = Template };
+                this.mainForm.EmbeddedFiles.Add(script);
             }
             this.nameComboBox.Text = name;
-            this.sourceTextBox.Text = script.Source;
+            this.sourceTextBox.Text = script.Content;
             this.errorListBox.Items.Clear();
         }
 

@@ -180,7 +180,7 @@ namespace LORREVEX.Framework.Interface
         /// </summary>
         private Script Create(string name)
         {
-            ScriptSource source = this.mainForm.UserScripts.FirstOrDefault(s => s.Name == name);
+            LORREVEX.Framework.ProjectFileImport.EmbeddedFile source = this.mainForm.UserScripts.FirstOrDefault(s => s.Name == name);
             if (source == null)
             {
                 throw new Exception("Unknown script: " + name);
@@ -189,7 +189,7 @@ namespace LORREVEX.Framework.Interface
             parameters.ReferencedAssemblies.AddRange(new[] { "System.dll", "System.Core.dll", "System.Data.dll", "System.Xml.dll", "System.Drawing.dll", "System.Windows.Forms.dll", typeof(Script).Assembly.Location });
             using (CodeDomProvider provider = new Microsoft.CSharp.CSharpCodeProvider())
             {
-                CompilerResults results = provider.CompileAssemblyFromSource(parameters, source.Source);
+                CompilerResults results = provider.CompileAssemblyFromSource(parameters, source.Content);
                 string[] errors = results.Errors.Cast<CompilerError>().Where(e => !e.IsWarning).Select(e => "Line " + e.Line + ": " + e.ErrorText).ToArray();
                 if (errors.Length > 0)
                 {
