@@ -383,14 +383,20 @@ namespace LORREVEX.AUDIOANALYZER
             throw new NotImplementedException("[sweep-filter-impedance]");
         }
 
+        /// <summary>
+        /// True when the input line in use has a line calibration.
+        /// </summary>
         public bool IsInputCalibrated()
         {
-            throw new NotImplementedException("[calibration]");
+            return this.form.Calibration.Find(this.Options.InputMixerDevice, this.Options.InputMixerLine, true) != null;
         }
 
+        /// <summary>
+        /// True when the output line in use has a line calibration.
+        /// </summary>
         public bool IsOutputCalibrated()
         {
-            throw new NotImplementedException("[calibration]");
+            return this.form.Calibration.Find(this.Options.OutputMixerDevice, this.Options.OutputMixerLine, false) != null;
         }
 
         public bool Wait(bool doEvents, bool force)
@@ -443,14 +449,44 @@ namespace LORREVEX.AUDIOANALYZER
             });
         }
 
+        /// <summary>
+        /// Stops input and output, puts every analyzer setting back to its default and clears the
+        /// data.
+        /// </summary>
         public void Reset()
         {
-            throw new NotImplementedException("[calibration]");
+            this.Run(() =>
+            {
+                this.form.Input.SetRun(false);
+                this.form.Output.SetRun(false);
+                AudioAnalyzerOptionsData defaults = new AudioAnalyzerOptionsData();
+                foreach (PropertyInfo property in typeof(AudioAnalyzerOptionsData).GetProperties().Where(p => p.CanRead && p.CanWrite))
+                {
+                    property.SetValue(this.Options, property.GetValue(defaults));
+                }
+                this.form.Input.ThresholdLow = this.form.Input.ThresholdHigh = this.form.Input.Holdtime = 0;
+                this.form.Input.Single = 0;
+                this.Clear();
+                foreach (Tool tool in this.mainForm.Tools.Where(t => t.Visible))
+                {
+                    tool.RefreshReadings();
+                }
+            });
         }
 
+        /// <summary>
+        /// Clears the measured data and the displays.
+        /// </summary>
         public void Clear()
         {
-            throw new NotImplementedException("[calibration]");
+            this.Run(() =>
+            {
+                this.form.Input.ClearData();
+                foreach (CurveDisplay display in this.mainForm.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
+                {
+                    display.ClearDisplay();
+                }
+            });
         }
 
         public void StartSweep()

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Framework.Forms;
 using LORREVEX.Options;
 
@@ -31,6 +32,7 @@ namespace LORREVEX.Forms
             this.Input = new LORREVEX.Modules.Input(this.audioAnalyzerOptionsData);
             this.Output = new LORREVEX.Modules.Output(this.audioAnalyzerOptionsData);
             this.Input.DataAnalysed += (s, a) => this.inputDataChanged = true;
+            this.Input.Calibration = this.Output.Calibration = this.Calibration;
 
             this.InputSelect = this.AddTool(new InputSelect(this.Input, this.audioAnalyzerOptionsData), "Input", this.inputToolStripMenuItem);
             this.InputSelectOptions = this.AddTool(new InputSelectOptions(), "Input options", null);
@@ -85,27 +87,33 @@ namespace LORREVEX.Forms
 
         private void OutputCalibrationToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[calibration]");
+            this.RunMenuAction(this.CalibrateOutput);
         }
 
         private void InputCalibrationToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[calibration]");
+            this.RunMenuAction(this.CalibrateInput);
         }
 
         private void ResetToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[calibration]");
+            this.RunMenuAction(AudioAnalyzerComServer.AudioAnalyzerInterface.Reset);
         }
 
         private void ImportToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[calibration]");
+            this.RunMenuAction(() =>
+            {
+                if (this.openCurveDialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.ImportCurveSet(this.openCurveDialog.FileName);
+                }
+            });
         }
 
         private void ExportToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[calibration]");
+            this.RunMenuAction(this.ExportCurves);
         }
 
         private void DisableAllToolStripMenuItem1Click(object sender, EventArgs e)

@@ -27,9 +27,10 @@ namespace LORREVEX.Modules
         }
 
         /// <summary>
-        /// Min, Max, PtoP, PtoPAbs, DC, RMS, AC and the level forms; full scale is 1.
+        /// Min, Max, PtoP, PtoPAbs, DC, RMS, AC and the level forms; full scale is fullScale (1
+        /// on a line without calibration).
         /// </summary>
-        public static void TimeValues(double[] x, double[][] values, int channel)
+        public static void TimeValues(double[] x, double fullScale, double[][] values, int channel)
         {
             if (x.Length == 0)
             {
@@ -47,10 +48,10 @@ namespace LORREVEX.Modules
             Set(values, ValueType.AC, channel, Math.Sqrt(Math.Max(0, rms * rms - dc * dc)));
             Set(values, ValueType.RMSDBU, channel, DB(rms / DbuReference));
             Set(values, ValueType.RMSDBV, channel, DB(rms));
-            Set(values, ValueType.FS, channel, peak);
-            Set(values, ValueType.FSDB, channel, DB(peak));
-            Set(values, ValueType.RMSFS, channel, rms);
-            Set(values, ValueType.RMSDBFS, channel, DB(rms * Math.Sqrt(2)));
+            Set(values, ValueType.FS, channel, peak / fullScale);
+            Set(values, ValueType.FSDB, channel, DB(peak / fullScale));
+            Set(values, ValueType.RMSFS, channel, rms / fullScale);
+            Set(values, ValueType.RMSDBFS, channel, DB(rms * Math.Sqrt(2) / fullScale));
         }
 
         /// <summary>

@@ -47,6 +47,19 @@ namespace LORREVEX.Modules
         }
 
         public InputSelect InputSelect { get; set; }
+
+        /// <summary>
+        /// The line calibrations: a calibrated input line gives its readings in volts.
+        /// </summary>
+        public Calibration Calibration { get; set; }
+
+        /// <summary>
+        /// Volts per full scale of the input line (1 without calibration).
+        /// </summary>
+        private double FullScale
+        {
+            get { return this.Calibration == null ? 1 : this.Calibration.Factor(this.options.InputMixerDevice, this.options.InputMixerLine, true); }
+        }
         public CurveDisplay LiveDisplay { get; set; }
         public CurveDisplay FFTDisplay { get; set; }
         public CurveDisplay EmbeddedFFTDisplay { get; set; }
@@ -163,11 +176,12 @@ namespace LORREVEX.Modules
                 int count = (int)this.options.InputBufferSize;
                 double[][] samples = SoundCard.Device.Record(this.options.InputMixerDevice, this.options.InputMixerLine, rate, count);
                 double steps = Math.Pow(2, this.options.InputBitsPerSample - 1);
+                double fullScale = this.FullScale;
                 foreach (double[] channel in samples)
                 {
                     for (int i = 0; i < channel.Length; i++)
                     {
-                        channel[i] = Math.Round(Math.Max(-1, Math.Min(1, channel[i])) * steps) / steps;
+                        channel[i] = Math.Round(Math.Max(-1, Math.Min(1, channel[i])) * steps) / steps * fullScale;
                     }
                 }
                 if (this.Single > 0)
@@ -293,7 +307,7 @@ namespace LORREVEX.Modules
                 for (int channel = 0; channel < 2; channel++)
                 {
                     double[] selection = this.Selection(channel);
-                    Analysis.TimeValues(selection, this.AllValues, channel);
+                    Analysis.TimeValues(selection, this.FullScale, this.AllValues, channel);
                     if (this.CalculateFFT)
                     {
                         this.fft[channel] = Analysis.Spectrum(selection, this.options.InputFFTWindowType);

@@ -33,6 +33,17 @@ namespace LORREVEX.Modules
 
         public OutputSelect OutputSelect { get; set; }
 
+        /// <summary>
+        /// The line calibrations: on a calibrated output line the generators' levels are volts.
+        /// </summary>
+        public Calibration Calibration { get; set; }
+
+        /// <summary>
+        /// More than 0: instead of the generators both channels play a 1 kHz sine of this peak
+        /// (full scale 1), for the output calibration.
+        /// </summary>
+        public double CalibrationTone { get; set; }
+
         public bool Running
         {
             get { return this.playingDevice != null; }
@@ -139,13 +150,15 @@ namespace LORREVEX.Modules
 
         /// <summary>
         /// The output samples from output sample index start: the active generators of each
-        /// channel added up, times the channel's output gain, clipped to full scale and quantised
-        /// to the output bits.
+        /// channel added up, times the channel's output gain, in full scale of the calibrated
+        /// line, clipped to full scale and quantised to the output bits.
         /// </summary>
         private double[][] Render(long start, int count)
         {
             double rate = this.options.OutputSampleRate;
             double steps = Math.Pow(2, this.options.OutputBitsPerSample - 1);
+            double fullScale = this.Calibration == null ? 1 : this.Calibration.Factor(this.playingDevice, this.playingLine, false);
+            double tone = this.CalibrationTone;
             double[][] samples = { new double[count], new double[count] };
             for (int channel = 0; channel < 2; channel++)
             {
@@ -161,7 +174,8 @@ namespace LORREVEX.Modules
                             value += this.Generate(g, channel, t);
                         }
                     }
-                    value = Math.Max(-1, Math.Min(1, value * gain));
+                    value = tone > 0 ? tone * Math.Sin(2 * Math.PI * 1000 * t) : value * gain / fullScale;
+                    value = Math.Max(-1, Math.Min(1, value));
                     samples[channel][i] = Math.Round(value * steps) / steps;
                 }
             }
