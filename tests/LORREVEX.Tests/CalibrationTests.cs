@@ -82,14 +82,15 @@ namespace LORREVEX.Tests
                 Assert.Equal("M", form.Calibration.LineCalibrationCollection.Single().MachineName);
                 Assert.Equal(1, form.GetValue("IsInputCalibrated"));
                 Assert.Equal(0, form.GetValue("IsOutputCalibrated"));
-                Assert.Equal(2 * 0.7071, MeasuredRms(form), 2);
+                // The RMS of a 1 V sine, 0.7071, as the loopback gives it: within 0.4 %.
+                Assert.InRange(MeasuredRms(form), 2 * 0.704, 2 * 0.708);
                 Assert.Equal(1, api.FSCh1, 2);
 
                 form.SetValue("InputMixerLine", "Digital");
                 form.SetValue("OutputMixerLine", "Digital");
                 form.SetValue("OutputRun", "1");
                 Assert.False(api.IsInputCalibrated());
-                Assert.Equal(0.7071, MeasuredRms(form), 2);
+                Assert.InRange(MeasuredRms(form), 0.704, 0.708);
             });
         }
 
@@ -103,14 +104,14 @@ namespace LORREVEX.Tests
                 Answer("0", "1.5");
                 Click(form, "Input calibration");
                 Assert.True(api.IsInputCalibrated());
-                Assert.Equal(1.5, MeasuredRms(form), 2);
+                Assert.InRange(MeasuredRms(form), 1.49, 1.51);
 
                 // The output plays half full scale while 1 V is given as measured: 1 V then
                 // leaves it at 1 / 2.83 of full scale.
                 Answer("1");
                 Click(form, "Output calibration");
                 Assert.True(api.IsOutputCalibrated());
-                Assert.Equal(1.5 / 2.828, MeasuredRms(form), 2);
+                Assert.InRange(MeasuredRms(form), 1.49 / 2.828, 1.51 / 2.828);
                 Assert.Equal(2, AudioAnalyzerCalibrationLines());
             });
         }

@@ -147,6 +147,11 @@ namespace LORREVEX.Modules
             {
                 return;
             }
+            if (value && this.acquisition != null && this.acquisition != Thread.CurrentThread)
+            {
+                // A thread that stopped itself after a single buffer ends before a new one starts.
+                this.acquisition.Join();
+            }
             this.run = value;
             if (value)
             {
