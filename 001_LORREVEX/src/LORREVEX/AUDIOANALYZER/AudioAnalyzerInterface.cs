@@ -416,7 +416,7 @@ namespace LORREVEX.AUDIOANALYZER
         {
             this.Run(() =>
             {
-                foreach (CurveDisplay display in this.mainForm.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
+                foreach (CurveDisplay display in this.form.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
                 {
                     display.YScale = 0;
                     display.Invalidate();
@@ -467,7 +467,7 @@ namespace LORREVEX.AUDIOANALYZER
                 this.form.Input.ThresholdLow = this.form.Input.ThresholdHigh = this.form.Input.Holdtime = 0;
                 this.form.Input.Single = 0;
                 this.Clear();
-                foreach (Tool tool in this.mainForm.Tools.Where(t => t.Visible))
+                foreach (Tool tool in this.form.Tools.Where(t => t.Visible))
                 {
                     tool.RefreshReadings();
                 }
@@ -482,7 +482,7 @@ namespace LORREVEX.AUDIOANALYZER
             this.Run(() =>
             {
                 this.form.Input.ClearData();
-                foreach (CurveDisplay display in this.mainForm.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
+                foreach (CurveDisplay display in this.form.Tools.OfType<CurveDisplay>().Concat(new[] { this.form.Input.EmbeddedFFTDisplay }))
                 {
                     display.ClearDisplay();
                 }
