@@ -75,13 +75,15 @@ namespace SoundCard
         }
 
         /// <summary>
-        /// The index of the output sample a playing line plays now, the index render is asked for.
+        /// The index of the output sample a line plays now, the index render is asked for; -1 when
+        /// the line plays nothing.
         /// </summary>
         public static long Position(string device, string line)
         {
             lock (playing)
             {
-                return (long)Math.Floor(clock.Elapsed.TotalSeconds * playing[Key(device, line)].SampleRate);
+                Playback playback;
+                return device == Name && line != null && playing.TryGetValue(line, out playback) ? (long)Math.Floor(clock.Elapsed.TotalSeconds * playback.SampleRate) : -1;
             }
         }
 

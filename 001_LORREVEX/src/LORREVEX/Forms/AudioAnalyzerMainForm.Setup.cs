@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Framework.Forms;
 using LORREVEX.Options;
 
@@ -48,6 +49,7 @@ namespace LORREVEX.Forms
             this.Input.FFTDisplay = this.AddTool(new CurveDisplay(), "FFT", this.fFTToolStripMenuItem);
             this.Input.EmbeddedFFTDisplay = this.AddTool(new CurveDisplay(), "Input FFT", null);
             this.Input.ImpedanceDisplay = this.AddTool(new CurveDisplay(), "Impedance display", this.impedanceDisplayToolStripMenuItem);
+            this.AddGenerateTools();
 
             base.OnLoad(e);
         }
@@ -107,19 +109,33 @@ namespace LORREVEX.Forms
             throw new NotImplementedException("[calibration]");
         }
 
+        /// <summary>
+        /// Generator &gt; Disable all: every generator off on both channels.
+        /// </summary>
         private void DisableAllToolStripMenuItem1Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            for (int index = 1; index <= 10; index++)
+            {
+                AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(index).ActiveCh1 = false;
+                AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(index).ActiveCh2 = false;
+            }
+            this.RedrawTools();
         }
 
+        /// <summary>
+        /// Sweep &gt; Disable all: the sweep off on both channels.
+        /// </summary>
         private void DisableAllToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            AudioAnalyzerComServer.AudioAnalyzerInterface.SweepActiveCh1 = false;
+            AudioAnalyzerComServer.AudioAnalyzerInterface.SweepActiveCh2 = false;
+            this.RedrawTools();
         }
 
         private void AllOffToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            AudioAnalyzerComServer.AudioAnalyzerInterface.AllFiltersOff();
+            this.RedrawTools();
         }
     }
 }

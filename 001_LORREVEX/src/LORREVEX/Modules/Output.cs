@@ -69,11 +69,15 @@ namespace LORREVEX.Modules
         public double ImpedanceFrequency { get; set; }
 
         /// <summary>
-        /// The output's time now: seconds of played output samples.
+        /// The output's time now: seconds of played output samples; NaN while it is stopped.
         /// </summary>
         private double Now
         {
-            get { return SoundCard.Device.Position(this.playingDevice, this.playingLine) / (double)this.options.OutputSampleRate; }
+            get
+            {
+                long position = SoundCard.Device.Position(this.playingDevice, this.playingLine);
+                return position < 0 ? double.NaN : position / (double)this.options.OutputSampleRate;
+            }
         }
 
         /// <summary>
@@ -99,7 +103,7 @@ namespace LORREVEX.Modules
         /// </summary>
         public bool SweepRunning
         {
-            get { return this.Running && this.Now < this.sweepStart + this.options.SweepDuration * this.options.SweepLoops; }
+            get { return this.Now < this.sweepStart + this.options.SweepDuration * this.options.SweepLoops; }
         }
 
         /// <summary>
@@ -109,7 +113,7 @@ namespace LORREVEX.Modules
         {
             get
             {
-                double x = this.Running ? this.SweepFraction(this.Now) : -1;
+                double x = this.SweepFraction(this.Now);
                 return x < 0 ? 0 : this.SweepFrequencyAt(x);
             }
         }
@@ -246,7 +250,7 @@ namespace LORREVEX.Modules
         /// channel and the sweep added up (or the impedance signal), times the channel's output
         /// gain, clipped to full scale and quantised to the output bits.
         /// </summary>
-        private double[][] Render(long start, int count)
+        public double[][] Render(long start, int count)
         {
             double rate = this.options.OutputSampleRate;
             double steps = Math.Pow(2, this.options.OutputBitsPerSample - 1);

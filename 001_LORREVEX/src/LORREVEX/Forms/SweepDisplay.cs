@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+using ValueType = LORREVEX.Modules.Input.ValueType;
+
+namespace LORREVEX.Forms
+{
+    /// <summary>
+    /// Sweep &gt; Sweep Display: in its title the frequency the sweep plays, below it the result
+    /// of the last sweep: the RMS the input measured on channel 1 (blue) and channel 2 (red)
+    /// over the sweep's frequency.
+    /// </summary>
+    public class SweepDisplay : CurveDisplay
+    {
+        private readonly LORREVEX.Modules.Input input;
+        private readonly LORREVEX.Modules.Output output;
+        private readonly List<double[]> points = new List<double[]>();
+        private bool sweeping;
+
+        public SweepDisplay(LORREVEX.Modules.Input input, LORREVEX.Modules.Output output)
+        {
+            this.input = input;
+            this.output = output;
+            this.ResizeRedraw = true;
+            this.DoubleBuffered = true;
+            input.DataAnalysed += this.InputDataAnalysed;
+        }
+
+        /// <summary>
+        /// Adds the values of a buffer analysed during the sweep; a new sweep starts a new result.
+        /// </summary>
+        private void InputDataAnalysed(object sender, EventArgs e)
+        {
+            double frequency = this.output.SweepFrequency;
+            lock (this.points)
+            {
+                if (frequency > 0)
+                {
+                    if (!this.sweeping)
+                    {
+                        this.points.Clear();
+                    }
+                    this.points.Add(new[] { frequency, this.input.AllValues[(int)ValueType.RMS][0], this.input.AllValues[(int)ValueType.RMS][1] });
+                }
+                this.sweeping = frequency > 0;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            double frequency = this.output.SweepFrequency;
+            this.SetDataDisplayTitle(frequency > 0 ? "Sweep " + frequency.ToString("F0") + " Hz" : this.output.SweepRunning ? "Sweep delay" : "Sweep stopped", frequency > 0 ? Color.LightGreen : this.BackColor);
+            double[][] result;
+            lock (this.points)
+            {
+                result = this.points.ToArray();
+            }
+            double[] x = result.Select(p => p[0]).ToArray();
+            CurvePlot.Draw(this, e.Graphics, true, (x, result.Select(p => p[1]).ToArray(), Color.Blue), (x, result.Select(p => p[2]).ToArray(), Color.Red));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.input.DataAnalysed -= this.InputDataAnalysed;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
