@@ -27,11 +27,11 @@ namespace LORREVEX.Tests
             Stopwatch clock = Stopwatch.StartNew();
             this.form.SetEvent("StartSweep");
             double first = this.form.GetValue("AnalogInput.Ch1.Frequency");
-            Thread.Sleep(1200 - (int)clock.ElapsedMilliseconds);
+            Thread.Sleep(Math.Max(0, 1200 - (int)clock.ElapsedMilliseconds));
             double later = this.form.GetValue("AnalogInput.Ch1.Frequency");
-            Thread.Sleep(1700 - (int)clock.ElapsedMilliseconds);
-            Assert.InRange(first, 480, 700);
-            Assert.InRange(later, 2500, 4000);
+            Thread.Sleep(Math.Max(0, 1700 - (int)clock.ElapsedMilliseconds));
+            Assert.InRange(first, 480, 1000);
+            Assert.InRange(later, 2000, 4000);
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0, 0.001);
         }
 

@@ -203,7 +203,11 @@ namespace LORREVEX.Modules
                 case "Sawtooth":
                     return 2 * fraction - 1;
                 case "Noise":
-                    return 2 * this.noise.NextDouble() - 1;
+                    // Render runs on the input's thread and for the generator display on the window's.
+                    lock (this.noise)
+                    {
+                        return 2 * this.noise.NextDouble() - 1;
+                    }
                 case "DC":
                     return 1;
                 default:
