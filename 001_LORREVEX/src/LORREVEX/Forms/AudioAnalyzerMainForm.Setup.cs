@@ -53,6 +53,7 @@ namespace LORREVEX.Forms
             this.Input.EmbeddedFFTDisplay = this.InputSelect.FFTDisplay;
             this.Input.ImpedanceDisplay = this.AddTool(new CurveDisplay(), "Impedance display", this.impedanceDisplayToolStripMenuItem);
             this.SetUpMeasureWindows();
+            this.AddGenerateTools();
 
             base.OnLoad(e);
         }
@@ -130,19 +131,33 @@ namespace LORREVEX.Forms
             this.RunMenuAction(this.ExportCurves);
         }
 
+        /// <summary>
+        /// Generator &gt; Disable all: every generator off on both channels.
+        /// </summary>
         private void DisableAllToolStripMenuItem1Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            for (int index = 1; index <= 10; index++)
+            {
+                AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(index).ActiveCh1 = false;
+                AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(index).ActiveCh2 = false;
+            }
+            this.RedrawTools();
         }
 
+        /// <summary>
+        /// Sweep &gt; Disable all: the sweep off on both channels.
+        /// </summary>
         private void DisableAllToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            AudioAnalyzerComServer.AudioAnalyzerInterface.SweepActiveCh1 = false;
+            AudioAnalyzerComServer.AudioAnalyzerInterface.SweepActiveCh2 = false;
+            this.RedrawTools();
         }
 
         private void AllOffToolStripMenuItemClick(object sender, EventArgs e)
         {
-            throw new NotImplementedException("[windows-generate]");
+            AudioAnalyzerComServer.AudioAnalyzerInterface.AllFiltersOff();
+            this.RedrawTools();
         }
     }
 }

@@ -21,6 +21,7 @@ namespace LORREVEX.Forms
         public CurveDisplay()
         {
             this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
             this.BackColor = Color.White;
             this.ClientSize = new Size(520, 320);
             this.Controls.Add(this.titleLabel);
@@ -36,6 +37,11 @@ namespace LORREVEX.Forms
         /// YScale when no value is below 0).
         /// </summary>
         public double YScale { get; set; }
+
+        /// <summary>
+        /// The X axis logarithmic (frequencies).
+        /// </summary>
+        public bool LogX { get; set; }
 
         /// <summary>
         /// The title above the curves, in its colour.
@@ -90,7 +96,8 @@ namespace LORREVEX.Forms
             Graphics g = e.Graphics;
             g.DrawRectangle(Pens.Gray, area);
             CurveData data = this.GetCurves();
-            var points = data.Curves.SelectMany(c => c.X.Zip(c.Y, (x, y) => new { x, y })).Where(p => !double.IsNaN(p.x + p.y) && !double.IsInfinity(p.x + p.y)).ToArray();
+            Func<double, double> scaleX = x => this.LogX ? Math.Log10(x) : x;
+            var points = data.Curves.SelectMany(c => c.X.Zip(c.Y, (x, y) => new { x = scaleX(x), y })).Where(p => !double.IsNaN(p.x + p.y) && !double.IsInfinity(p.x + p.y)).ToArray();
             if (points.Length == 0)
             {
                 return;
@@ -110,7 +117,7 @@ namespace LORREVEX.Forms
             {
                 yMax = yMin + 1;
             }
-            Func<double, float> px = x => (float)(area.Left + (x - xMin) / (xMax - xMin) * area.Width);
+            Func<double, float> px = x => (float)(area.Left + (scaleX(x) - xMin) / (xMax - xMin) * area.Width);
             Func<double, float> py = y => (float)(area.Bottom - (y - yMin) / (yMax - yMin) * area.Height);
             if (yMin < 0 && yMax > 0)
             {
@@ -118,8 +125,8 @@ namespace LORREVEX.Forms
             }
             g.DrawString(Format(yMax), this.Font, Brushes.Black, 2, area.Top);
             g.DrawString(Format(yMin), this.Font, Brushes.Black, 2, area.Bottom - this.Font.Height);
-            g.DrawString(Format(xMin), this.Font, Brushes.Black, area.Left, area.Bottom + 2);
-            string right = Format(xMax) + " " + data.XName;
+            g.DrawString(Format(this.LogX ? Math.Pow(10, xMin) : xMin), this.Font, Brushes.Black, area.Left, area.Bottom + 2);
+            string right = Format(this.LogX ? Math.Pow(10, xMax) : xMax) + " " + data.XName;
             g.DrawString(right, this.Font, Brushes.Black, area.Right - g.MeasureString(right, this.Font).Width, area.Bottom + 2);
             g.SetClip(area);
             float legend = area.Left + 5;

@@ -80,11 +80,15 @@ namespace LORREVEX.Modules
         public double ImpedanceFrequency { get; set; }
 
         /// <summary>
-        /// The output's time now: seconds of played output samples.
+        /// The output's time now: seconds of played output samples; NaN while it is stopped.
         /// </summary>
         private double Now
         {
-            get { return SoundCard.Device.Position(this.playingDevice, this.playingLine) / (double)this.options.OutputSampleRate; }
+            get
+            {
+                long position = SoundCard.Device.Position(this.playingDevice, this.playingLine);
+                return position < 0 ? double.NaN : position / (double)this.options.OutputSampleRate;
+            }
         }
 
         /// <summary>
@@ -110,7 +114,7 @@ namespace LORREVEX.Modules
         /// </summary>
         public bool SweepRunning
         {
-            get { return this.Running && this.Now < this.sweepStart + this.options.SweepDuration * this.options.SweepLoops; }
+            get { return this.Now < this.sweepStart + this.options.SweepDuration * this.options.SweepLoops; }
         }
 
         /// <summary>
@@ -120,7 +124,7 @@ namespace LORREVEX.Modules
         {
             get
             {
-                double x = this.Running ? this.SweepFraction(this.Now) : -1;
+                double x = this.SweepFraction(this.Now);
                 return x < 0 ? 0 : this.SweepFrequencyAt(x);
             }
         }
@@ -210,7 +214,11 @@ namespace LORREVEX.Modules
                 case "Sawtooth":
                     return 2 * fraction - 1;
                 case "Noise":
-                    return 2 * this.noise.NextDouble() - 1;
+                    // Render runs on the input's thread and for the generator display on the window's.
+                    lock (this.noise)
+                    {
+                        return 2 * this.noise.NextDouble() - 1;
+                    }
                 case "DC":
                     return 1;
                 default:
@@ -258,7 +266,7 @@ namespace LORREVEX.Modules
         /// gain, in full scale of the calibrated line, clipped to full scale and quantised to the
         /// output bits.
         /// </summary>
-        private double[][] Render(long start, int count)
+        public double[][] Render(long start, int count)
         {
             double rate = this.options.OutputSampleRate;
             double steps = Math.Pow(2, this.options.OutputBitsPerSample - 1);
