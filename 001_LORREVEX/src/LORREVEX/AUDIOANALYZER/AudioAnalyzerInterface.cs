@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Windows.Forms;
 
 using LORREVEX.AudioAnalyzerServer;
 using LORREVEX.Forms;
+using LORREVEX.Framework.Controls;
 using LORREVEX.Framework.Forms;
 using LORREVEX.Framework.Interface;
 using LORREVEX.Framework.Options;
@@ -28,6 +30,8 @@ namespace LORREVEX.AUDIOANALYZER
         private MainForm mainForm;
         private InvokeLevel invokeLevel = InvokeLevel.Invoke;
         private readonly ScriptInterface script = new ScriptInterface();
+        private readonly List<Form> embeddedForms = new List<Form>();
+        private FormBorderStyle mainFormBorderStyle;
 
         public AudioAnalyzerInterface(AudioAnalyzerMainForm form)
         {
@@ -62,6 +66,9 @@ namespace LORREVEX.AUDIOANALYZER
             return call();
         }
 
+        /// <summary>
+        /// A lambda that assigns has a value and would take Run&lt;T&gt;: give such calls a block body.
+        /// </summary>
         private void Run(Action call)
         {
             if (this.invokeLevel == InvokeLevel.BeginInvoke && this.mainForm.InvokeRequired)
@@ -549,14 +556,39 @@ namespace LORREVEX.AUDIOANALYZER
             Process.GetCurrentProcess().PriorityClass = value;
         }
 
+        /// <summary>
+        /// Hands the level to every control and window of the main window and its tool windows
+        /// that supports user levels.
+        /// </summary>
         public void SetUserLevel(UserLevel value)
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() => this.ForEachControl<IMCDControlsUserLevelSupport>(control => control.UserLevel = value));
         }
 
+        /// <summary>
+        /// Hands the test mode to every control and window that supports it.
+        /// </summary>
         public void SetTestMode(TestMode value)
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() => this.ForEachControl<IMCDControlsTestModeSupport>(control => control.TestMode = value));
+        }
+
+        private void ForEachControl<T>(Action<T> action)
+        {
+            Stack<Control> controls = new Stack<Control>(this.mainForm.Tools);
+            controls.Push(this.mainForm);
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                if (control is T)
+                {
+                    action((T)(object)control);
+                }
+                foreach (Control child in control.Controls)
+                {
+                    controls.Push(child);
+                }
+            }
         }
 
         public void Close()
@@ -566,12 +598,12 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void Minimize()
         {
-            this.Run(() => this.mainForm.WindowState = FormWindowState.Minimized);
+            this.Run(() => { this.mainForm.WindowState = FormWindowState.Minimized; });
         }
 
         public void Maximize()
         {
-            this.Run(() => this.mainForm.WindowState = FormWindowState.Maximized);
+            this.Run(() => { this.mainForm.WindowState = FormWindowState.Maximized; });
         }
 
         public void ShowNormal()
@@ -596,12 +628,12 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void ShowMainMenu()
         {
-            this.Run(() => this.mainForm.MainMenuStrip.Visible = true);
+            this.Run(() => { this.mainForm.MainMenuStrip.Visible = true; });
         }
 
         public void HideMainMenu()
         {
-            this.Run(() => this.mainForm.MainMenuStrip.Visible = false);
+            this.Run(() => { this.mainForm.MainMenuStrip.Visible = false; });
         }
 
         public void ShowWindow(string title, int mode, bool activate)
@@ -625,12 +657,12 @@ namespace LORREVEX.AUDIOANALYZER
 
         public void SetWindowTitle(string title, string value)
         {
-            this.Run(() => this.mainForm.FindTool(title).Text = value);
+            this.Run(() => { this.mainForm.FindTool(title).Text = value; });
         }
 
         public void SetTitle(string value)
         {
-            this.Run(() => this.mainForm.Text = value);
+            this.Run(() => { this.mainForm.Text = value; });
         }
 
         public uint GetWindowHandle()
@@ -638,24 +670,80 @@ namespace LORREVEX.AUDIOANALYZER
             return this.Run(() => (uint)this.mainForm.Handle.ToInt64());
         }
 
+        /// <summary>
+        /// Puts a display into the control of this process whose handle is parent: mode 0 the
+        /// live display, 1 the FFT display. show false hides it there.
+        /// </summary>
         public void ShowEmbeddedForm(int parent, int left, int top, int width, int height, int mode, bool show)
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() =>
+            {
+                if (mode < 0 || mode > 1)
+                {
+                    throw new Exception("Invalid mode: " + mode);
+                }
+                this.Embed(mode == 0 ? this.form.Input.LiveDisplay : this.form.Input.EmbeddedFFTDisplay, parent, left, top, width, height, show);
+            });
         }
 
+        /// <summary>
+        /// Puts the whole main window into the control of this process whose handle is parent.
+        /// </summary>
         public void ShowToolmonitorEmbedded(int parent, int left, int top, int width, int height, bool show)
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() =>
+            {
+                if (this.mainForm.TopLevel)
+                {
+                    this.mainFormBorderStyle = this.mainForm.FormBorderStyle;
+                }
+                this.Embed(this.mainForm, parent, left, top, width, height, show);
+            });
         }
 
+        /// <summary>
+        /// Makes the embedded main window a window of its own again.
+        /// </summary>
         public void ShowToolmonitorNonEmbedded()
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() =>
+            {
+                if (this.embeddedForms.Remove(this.mainForm))
+                {
+                    this.mainForm.Parent = null;
+                    this.mainForm.TopLevel = true;
+                    this.mainForm.FormBorderStyle = this.mainFormBorderStyle;
+                }
+                this.mainForm.Show();
+            });
         }
 
+        /// <summary>
+        /// Gives every embedded window the new size.
+        /// </summary>
         public void ResizeEmbeddedForms(int width, int height)
         {
-            throw new NotImplementedException("[com]");
+            this.Run(() => this.embeddedForms.ForEach(embedded => embedded.Size = new System.Drawing.Size(width, height)));
+        }
+
+        private void Embed(Form embedded, int parent, int left, int top, int width, int height, bool show)
+        {
+            Control control = Control.FromHandle(new IntPtr(parent));
+            if (control == null)
+            {
+                throw new Exception("No window of this process has the handle " + parent);
+            }
+            embedded.Owner = null;
+            embedded.TopLevel = false;
+            embedded.FormBorderStyle = FormBorderStyle.None;
+            embedded.StartPosition = FormStartPosition.Manual;
+            embedded.Parent = control;
+            embedded.SetBounds(left, top, width, height);
+            embedded.Visible = show;
+            if (!this.embeddedForms.Contains(embedded))
+            {
+                this.embeddedForms.Add(embedded);
+            }
         }
 
         #endregion

@@ -23,10 +23,14 @@ namespace LORREVEX.Forms
 
         /// <summary>
         /// The analyzer's set-up: its settings, modules and windows, each window bound to its menu
-        /// item.
+        /// item. It runs once: Mono raises Load again when the window is embedded (TopLevel changes).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            if (this.Input != null)
+            {
+                return;
+            }
             this.audioAnalyzerOptionsData = new AudioAnalyzerOptionsData();
             this.Input = new LORREVEX.Modules.Input(this.audioAnalyzerOptionsData);
             this.Output = new LORREVEX.Modules.Output(this.audioAnalyzerOptionsData);

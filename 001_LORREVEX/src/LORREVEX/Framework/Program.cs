@@ -29,6 +29,11 @@ namespace LORREVEX.Framework
         public bool ShowTrayIcon { get; set; }
 
         /// <summary>
+        ///     False when the user may not close the window; only Exit ends the program then.
+        /// </summary>
+        public bool CanClose { get; set; } = true;
+
+        /// <summary>
         ///     Reads the arguments: the first two plain ones are instance and setup, the switches
         ///     may stand anywhere and in any case.
         /// </summary>

@@ -192,10 +192,13 @@ namespace LORREVEX.Framework.Forms
 
         private void MainFormFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing && this.Program.HideOnExit && !this.exitRequested)
+            if (e.CloseReason == CloseReason.UserClosing && (this.Program.HideOnExit || !this.Program.CanClose) && !this.exitRequested)
             {
                 e.Cancel = true;
-                this.Hide();
+                if (this.Program.HideOnExit)
+                {
+                    this.Hide();
+                }
                 return;
             }
             if (this.Program.Confirm && e.CloseReason == CloseReason.UserClosing
