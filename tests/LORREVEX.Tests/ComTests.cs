@@ -4,7 +4,9 @@ using System.Windows.Forms;
 
 using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Forms;
+using LORREVEX.Framework.Controls;
 using LORREVEX.Framework.Interface;
+using LORREVEX.Framework.Options;
 using LORREVEX.Interfaces.CommandLine;
 using Xunit;
 
@@ -12,6 +14,14 @@ namespace LORREVEX.Tests
 {
     public class ComTests
     {
+        private class LevelControl : Control, IMCDControlsUserLevelSupport, IMCDControlsTestModeSupport
+        {
+            public UserLevel AllowedUserLevel { get; set; }
+            public UserLevel UserLevel { get; set; }
+            public TestMode AllowedTestMode { get; set; }
+            public TestMode TestMode { get; set; }
+        }
+
         [Fact]
         public void ComServerRunsTheAnalyzerOnItsOwnThreadUntilClose()
         {
@@ -53,6 +63,27 @@ namespace LORREVEX.Tests
                 api.SetRemoteEvent("third");
                 api.ClearEvents();
                 Assert.False(api.HasEvents());
+            }
+            finally
+            {
+                Analyzer.Stop(form);
+            }
+        }
+
+        [Fact]
+        public void UserLevelAndTestModeReachTheControlsOfTheToolWindows()
+        {
+            AudioAnalyzerMainForm form = Analyzer.Start("LevelTest");
+            try
+            {
+                LevelControl control = new LevelControl();
+                Panel panel = new Panel();
+                panel.Controls.Add(control);
+                form.InputSelect.Controls.Add(panel);
+                AudioAnalyzerComServer.AudioAnalyzerInterface.SetUserLevel(UserLevel.Service);
+                AudioAnalyzerComServer.AudioAnalyzerInterface.SetTestMode(TestMode.On);
+                Assert.Equal(UserLevel.Service, control.UserLevel);
+                Assert.Equal(TestMode.On, control.TestMode);
             }
             finally
             {
