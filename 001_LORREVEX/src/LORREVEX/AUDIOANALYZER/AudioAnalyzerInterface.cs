@@ -832,6 +832,7 @@ namespace LORREVEX.AUDIOANALYZER
             embedded.TopLevel = false;
             embedded.FormBorderStyle = FormBorderStyle.None;
             embedded.StartPosition = FormStartPosition.Manual;
+            embedded.Dock = DockStyle.None;
             embedded.Parent = control;
             embedded.SetBounds(left, top, width, height);
             embedded.Visible = show;
