@@ -3,7 +3,7 @@
 # Installs what a fresh Debian machine lacks (as root).
 cd "$(dirname "$0")"
 need=""
-for p in mono-devel xvfb xauth libgdiplus socat; do
+for p in mono-devel xvfb xauth libgdiplus socat gcc libc6-dev; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

@@ -51,6 +51,7 @@ namespace LORREVEX.Forms
             this.table.Add("Send", this.sendTextBox);
             this.Controls.Add(this.receivedTextBox);
             this.Controls.Add(this.table);
+            this.ClientSize = new System.Drawing.Size(320, 480);
             this.Parameter = new RS232Parameter();
 
             this.openButton.Click += (s, e) => SettingsTable.Try(this, () => { if (this.IsOpen) { this.ClosePort(); } else { this.OpenPort(); } });
