@@ -65,6 +65,11 @@ namespace LORREVEX.Forms
             }
         }
 
+        private int ShownRange(int index)
+        {
+            return index >= 0 && index < ranges.Length ? index : -1;
+        }
+
         /// <summary>
         /// Shows the settings and sends them to the transceiver when its link is open.
         /// </summary>
@@ -72,8 +77,8 @@ namespace LORREVEX.Forms
         {
             this.showing = true;
             // An index outside the list (MeasurementRangeByIndex writes it unchecked) shows no range.
-            this.rangeCh1ComboBox.SelectedIndex = this.options.AudioTransceiverInputGainCh1 < ranges.Length ? this.options.AudioTransceiverInputGainCh1 : -1;
-            this.rangeCh2ComboBox.SelectedIndex = this.options.AudioTransceiverInputGainCh2 < ranges.Length ? this.options.AudioTransceiverInputGainCh2 : -1;
+            this.rangeCh1ComboBox.SelectedIndex = this.ShownRange(this.options.AudioTransceiverInputGainCh1);
+            this.rangeCh2ComboBox.SelectedIndex = this.ShownRange(this.options.AudioTransceiverInputGainCh2);
             this.outputGainCh1UpDown.Value = this.options.AudioTransceiverOutputGainCh1;
             this.outputGainCh2UpDown.Value = this.options.AudioTransceiverOutputGainCh2;
             this.dcInputCh1CheckBox.Checked = this.options.AudioTransceiverDCInputCh1;
