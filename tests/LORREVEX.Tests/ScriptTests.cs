@@ -50,12 +50,23 @@ namespace LORREVEX.Tests
         [Fact]
         public void StopEndsALoopingScript()
         {
-            ScriptInterface scripts = this.Script("loop", "while (true) { GetString(\"LastError\"); }");
+            ScriptInterface scripts = this.Script("loop", "while (true) { Trace(\"loop\"); System.Threading.Thread.Sleep(10); }");
+            int traces = 0;
+            this.form.Traced += (text, color) => traces++;
+            scripts.RunUserScriptByName("loop");
             scripts.RunUserScriptByName("loop");
             Assert.False(scripts.WaitForUserScript("loop", 300));
             scripts.Stop();
             Assert.True(scripts.WaitForUserScript("loop", 5000));
             Assert.Equal("loop: stopped", scripts.UserScript().Result);
+            // Neither run traces any more once the traces already queued are shown.
+            for (int i = 0; i < 40; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+                traces = i == 10 ? 0 : traces;
+            }
+            Assert.Equal(0, traces);
         }
 
         [Fact]

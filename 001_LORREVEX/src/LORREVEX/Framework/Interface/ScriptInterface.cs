@@ -20,7 +20,7 @@ namespace LORREVEX.Framework.Interface
     public class ScriptInterface : IScriptInterface
     {
         private readonly MainForm mainForm;
-        private readonly Dictionary<string, Thread> running = new Dictionary<string, Thread>();
+        private readonly List<Thread> running = new List<Thread>();
         private Script userScript;
 
         public ScriptInterface(MainForm mainForm)
@@ -94,7 +94,8 @@ namespace LORREVEX.Framework.Interface
             Thread thread;
             lock (this.running)
             {
-                if (!this.running.TryGetValue(name, out thread))
+                thread = this.running.LastOrDefault(t => t.Name == name);
+                if (thread == null)
                 {
                     return true;
                 }
@@ -123,7 +124,7 @@ namespace LORREVEX.Framework.Interface
             Thread[] threads;
             lock (this.running)
             {
-                threads = this.running.Values.ToArray();
+                threads = this.running.ToArray();
             }
             foreach (Thread thread in threads)
             {
@@ -245,14 +246,14 @@ namespace LORREVEX.Framework.Interface
                 {
                     lock (this.running)
                     {
-                        this.running.Remove(name);
+                        this.running.Remove(Thread.CurrentThread);
                     }
                 }
             }) { IsBackground = true, Name = name };
             thread.SetApartmentState(ApartmentState.STA);
             lock (this.running)
             {
-                this.running[name] = thread;
+                this.running.Add(thread);
             }
             thread.Start();
             if (async)
