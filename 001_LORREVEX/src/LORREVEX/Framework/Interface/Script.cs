@@ -54,7 +54,7 @@ namespace LORREVEX.Framework.Interface
 
         public void SetValue(string name, double value)
         {
-            this.SetValue(name, value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            this.SetValue(name, value.ToString(System.Globalization.CultureInfo.CurrentCulture));
         }
 
         public void SetValue(string name, bool value)
