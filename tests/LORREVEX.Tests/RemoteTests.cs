@@ -36,6 +36,7 @@ namespace LORREVEX.Tests
                 var names = form.GetAllValidVirtualInterfaceNames(true);
                 Assert.Contains(names, n => n.Name == "AnalogInput.Ch1.RMS" && n.Type.HasFlag(VirtualInterfaceType.GetValue));
                 Assert.Contains(names, n => n.Name == "AnalogInput.Ch1.RMS.Stored");
+                Assert.DoesNotContain(names, n => n.Name == "LastError.Stored");
                 Assert.Contains(names, n => n.Name == "Generator10.Frequency" && n.Type == VirtualInterfaceType.SetValue);
                 Assert.DoesNotContain(names, n => n.Name == "Generator11.Frequency");
                 form.RegisterVirtualInterfaceName("Script.Result");

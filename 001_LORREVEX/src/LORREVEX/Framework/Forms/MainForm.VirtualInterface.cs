@@ -445,7 +445,7 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
-        ///     The valid names, each read name also in its ".Stored" form when stored is set.
+        ///     The valid names, with stored also the reads the hooks answer in their ".Stored" form.
         /// </summary>
         public List<ValidVirtualInterfaceName> GetAllValidVirtualInterfaceNames(bool stored = false)
         {
@@ -454,8 +454,9 @@ namespace LORREVEX.Framework.Forms
             {
                 foreach (ValidVirtualInterfaceName name in names.ToArray())
                 {
-                    VirtualInterfaceType read = name.Type & (VirtualInterfaceType.GetValue | VirtualInterfaceType.GetString | VirtualInterfaceType.GetStream | VirtualInterfaceType.GetStringStream);
-                    if (read != VirtualInterfaceType.None)
+                    VirtualInterfaceType type = this.GetInterfaceType(name.Name + StoredSuffix, false);
+                    VirtualInterfaceType read = type & (VirtualInterfaceType.GetValue | VirtualInterfaceType.GetString | VirtualInterfaceType.GetStream | VirtualInterfaceType.GetStringStream);
+                    if (type != VirtualInterfaceType.Invalid && read != VirtualInterfaceType.None)
                     {
                         names.Add(new ValidVirtualInterfaceName(name.Name + StoredSuffix, read));
                     }
