@@ -48,6 +48,8 @@ namespace LORREVEX.Tests
         {
             this.PlaySine(1000, 1);
             Assert.Equal(0.7071, this.form.GetValue("AnalogInput.Ch1.RMS"), 2);
+            // From the (Hanning) spectrum: the window's noise bandwidth taken out.
+            Assert.Equal(0.7071, this.form.GetValue("AnalogInput.Ch1.RMSBase"), 2);
             Assert.Equal(1000, this.form.GetValue("AnalogInput.Ch1.Frequency"), 0);
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.THDAll"), 0, 0.01);
             Assert.Equal(-3.01, this.form.GetValue("RMSDBVCh1"), 1);
@@ -65,6 +67,10 @@ namespace LORREVEX.Tests
             Assert.InRange(api.THDOddCh1, 0.35, 0.5);
             Assert.InRange(api.THDEvenCh1, 0, 0.05);
             Assert.InRange(api.DutyCycleCh1, 45, 55);
+            // No level holds for 2 ms: a half period of 500 Hz is 1 ms.
+            this.form.SetValue("AnalogInput.HoldTime", "0.002");
+            this.form.SetEvent("AnalogInput.Analyze");
+            Assert.Equal(0, api.HighTimeCh1);
         }
 
         [Fact]

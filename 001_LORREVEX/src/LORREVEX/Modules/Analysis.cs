@@ -178,14 +178,26 @@ namespace LORREVEX.Modules
 
         /// <summary>
         /// Frequency, RMSBase, THD (all, odd, even harmonics 2..10), DC/AC/RMS from the spectrum,
-        /// noise, THD+N, S/N and SINAD, with their dB and % forms.
+        /// noise, THD+N, S/N and SINAD, with their dB and % forms. The window spreads a tone's
+        /// power over its noise bandwidth (n * sum w^2 / (sum w)^2 bins), so the bin powers
+        /// are divided by it.
         /// </summary>
-        public static void SpectrumValues(double[] s, double sampleRate, int length, double[][] values, int channel)
+        public static void SpectrumValues(double[] s, double sampleRate, string windowType, double[][] values, int channel)
         {
             if (s.Length < 4)
             {
                 return;
             }
+            int n = 2 * s.Length;
+            double sum = 0, squares = 0;
+            for (int i = 0; i < n; i++)
+            {
+                double w = Window(windowType, i, n);
+                sum += w;
+                squares += w * w;
+            }
+            double bandwidth = n * squares / (sum * sum), dc = s[0];
+            s = s.Select(v => v / Math.Sqrt(bandwidth)).ToArray();
             const int width = 3;
             double binWidth = sampleRate / (2.0 * s.Length);
             int peak = 1;
@@ -197,13 +209,13 @@ namespace LORREVEX.Modules
                 }
             }
             // The peak's centre from the power-weighted bins around it.
-            double weight = 0, sum = 0;
+            double weight = 0, moment = 0;
             for (int k = Math.Max(1, peak - width); k <= Math.Min(s.Length - 1, peak + width); k++)
             {
                 weight += s[k] * s[k];
-                sum += k * s[k] * s[k];
+                moment += k * s[k] * s[k];
             }
-            double frequency = sum / weight * binWidth;
+            double frequency = moment / weight * binWidth;
             double basePower = Power(s, peak, width);
             double odd = 0, even = 0, covered = basePower;
             for (int h = 2; h <= 10; h++)
@@ -242,9 +254,9 @@ namespace LORREVEX.Modules
             Set(values, ValueType.THDAllPCT, channel, thdAll * 100);
             Set(values, ValueType.THDOddPCT, channel, thdOdd * 100);
             Set(values, ValueType.THDEvenPCT, channel, thdEven * 100);
-            Set(values, ValueType.DCFFT, channel, s[0]);
+            Set(values, ValueType.DCFFT, channel, dc);
             Set(values, ValueType.ACFFT, channel, Math.Sqrt(acPower));
-            Set(values, ValueType.RMSFFT, channel, Math.Sqrt(acPower + s[0] * s[0]));
+            Set(values, ValueType.RMSFFT, channel, Math.Sqrt(acPower + dc * dc));
             Set(values, ValueType.Noise, channel, noise);
             Set(values, ValueType.NoiseTHD, channel, noiseThd / rmsBase);
             Set(values, ValueType.SN, channel, rmsBase / noise);
@@ -254,11 +266,28 @@ namespace LORREVEX.Modules
         }
 
         /// <summary>
-        /// Rise, fall, high and low time (seconds, averaged over the whole periods) and duty cycle
-        /// between the thresholds; with no thresholds set, 10 % and 90 % of Min..Max.
+        /// True when none of the hold - 1 samples after i is back across the other threshold.
         /// </summary>
-        public static void SignalFormValues(double[] x, double sampleRate, double low, double high, double[][] values, int channel)
+        private static bool Holds(double[] x, int i, int hold, Func<double, bool> back)
         {
+            for (int j = i + 1; j < i + hold && j < x.Length; j++)
+            {
+                if (back(x[j]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Rise, fall, high and low time (seconds, averaged over the whole periods) and duty cycle
+        /// between the thresholds; with no thresholds set, 10 % and 90 % of Min..Max. A level
+        /// counts only when the signal stays off the other threshold for holdtime seconds.
+        /// </summary>
+        public static void SignalFormValues(double[] x, double sampleRate, double low, double high, double holdtime, double[][] values, int channel)
+        {
+            int hold = (int)Math.Round(holdtime * sampleRate);
             if (x.Length == 0)
             {
                 return;
@@ -275,7 +304,7 @@ namespace LORREVEX.Modules
             int state = 0, leftLow = -1, leftHigh = -1, since = -1;
             for (int i = 0; i < x.Length; i++)
             {
-                if (x[i] < low && state != -1)
+                if (x[i] < low && state != -1 && Holds(x, i, hold, v => v > high))
                 {
                     if (state == 1 && leftHigh >= 0)
                     {
@@ -285,7 +314,7 @@ namespace LORREVEX.Modules
                     }
                     state = -1;
                 }
-                else if (x[i] > high && state != 1)
+                else if (x[i] > high && state != 1 && Holds(x, i, hold, v => v < low))
                 {
                     if (state == -1 && leftLow >= 0)
                     {

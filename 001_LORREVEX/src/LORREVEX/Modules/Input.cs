@@ -324,11 +324,11 @@ namespace LORREVEX.Modules
                     if (this.CalculateFFT)
                     {
                         this.fft[channel] = Analysis.Spectrum(selection, this.options.InputFFTWindowType);
-                        Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, selection.Length, this.AllValues, channel);
+                        Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, this.options.InputFFTWindowType, this.AllValues, channel);
                     }
                     if (this.CalculateSignalForm)
                     {
-                        Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.AllValues, channel);
+                        Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.Holdtime, this.AllValues, channel);
                     }
                 }
             }
