@@ -82,7 +82,7 @@ namespace LORREVEX.Tests
             g.WaveForm = "Triangle";
             g.AmplitudeRMS = 1;
             Assert.Equal(Math.Sqrt(3), g.AmplitudeVolt, 6);
-            Assert.ThrowsAny<Exception>(() => g.WaveForm = "Wobble");
+            Assert.Contains("Wobble", Assert.ThrowsAny<Exception>(() => g.WaveForm = "Wobble").Message);
             Assert.ThrowsAny<Exception>(() => AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(11));
         }
 
@@ -90,6 +90,10 @@ namespace LORREVEX.Tests
         public void WaitForNewDataTimesOutWhileTheInputIsStopped()
         {
             AudioAnalyzerInterface api = AudioAnalyzerComServer.AudioAnalyzerInterface;
+            // A line the card lacks is refused and stops the running input.
+            this.form.SetValue("InputRun", "1");
+            Assert.ThrowsAny<Exception>(() => this.form.SetValue("InputMixerLine", "Optical"));
+            Assert.False(api.InputRun);
             api.WaitReset();
             Assert.False(api.Wait(false, true));
         }

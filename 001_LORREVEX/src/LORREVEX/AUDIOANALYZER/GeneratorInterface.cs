@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace LORREVEX.AUDIOANALYZER
@@ -20,14 +21,31 @@ namespace LORREVEX.AUDIOANALYZER
             this.index = index;
         }
 
+        /// <summary>
+        /// A refused value gives its own error, not the reflection's wrapper.
+        /// </summary>
         private object Get(string property)
         {
-            return typeof(AudioAnalyzerInterface).GetProperty("Generator" + (this.index + 1) + property).GetValue(this.parent, null);
+            try
+            {
+                return typeof(AudioAnalyzerInterface).GetProperty("Generator" + (this.index + 1) + property).GetValue(this.parent, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
 
         private void Set(string property, object value)
         {
-            typeof(AudioAnalyzerInterface).GetProperty("Generator" + (this.index + 1) + property).SetValue(this.parent, value, null);
+            try
+            {
+                typeof(AudioAnalyzerInterface).GetProperty("Generator" + (this.index + 1) + property).SetValue(this.parent, value, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
 
         public bool ActiveCh1 { get { return (bool)this.Get("ActiveCh1"); } set { this.Set("ActiveCh1", value); } }

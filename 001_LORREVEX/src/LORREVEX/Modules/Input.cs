@@ -154,6 +154,11 @@ namespace LORREVEX.Modules
             {
                 return;
             }
+            if (value && (this.options.InputMixerDevice != SoundCard.Device.Name || Array.IndexOf(SoundCard.Device.Lines, this.options.InputMixerLine) < 0))
+            {
+                // Refused here: on the acquisition thread the device's error would end the program.
+                throw new Exception("No such input line: " + this.options.InputMixerDevice + " / " + this.options.InputMixerLine);
+            }
             if (value && this.acquisition != null && this.acquisition != Thread.CurrentThread)
             {
                 // A thread that stopped itself after a single buffer ends before a new one starts.
