@@ -53,8 +53,11 @@ namespace LORREVEX.Tests
             this.api.Filter(2).ActiveCh1 = true;
             this.api.Filter(9).ActiveCh2 = true;
 
+            this.MenuItem("generator1ToolStripMenuItem").PerformClick();
             this.MenuItem("disableAllToolStripMenuItem1").PerformClick();
             Assert.False(this.api.Generator(1).ActiveCh1 || this.api.Generator(10).ActiveCh2);
+            // The open window shows it at once, also with the input stopped.
+            Assert.False(((CheckBox)this.Editor("Generator 1", "ActiveCh1")).Checked);
             Assert.True(this.api.SweepActiveCh1 && this.api.Filter(2).ActiveCh1);
 
             this.MenuItem("disableAllToolStripMenuItem").PerformClick();

@@ -51,13 +51,16 @@ namespace LORREVEX.Forms
         }
 
         /// <summary>
-        /// Redraws the tool windows after a change of the settings they show.
+        /// Shows the current settings and readings again in the visible tool windows.
         /// </summary>
         private void RedrawTools()
         {
             foreach (Tool tool in this.Tools)
             {
-                tool.Invalidate(true);
+                if (tool.Visible)
+                {
+                    tool.RefreshReadings();
+                }
             }
         }
     }

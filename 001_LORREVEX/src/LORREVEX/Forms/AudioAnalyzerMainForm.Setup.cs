@@ -77,13 +77,7 @@ namespace LORREVEX.Forms
             if (this.inputDataChanged)
             {
                 this.inputDataChanged = false;
-                foreach (Tool tool in this.Tools)
-                {
-                    if (tool.Visible)
-                    {
-                        tool.RefreshReadings();
-                    }
-                }
+                this.RedrawTools();
             }
         }
 
