@@ -52,6 +52,7 @@ namespace LORREVEX.Tests
             this.form.SetValue("AnalogInput.CalculateFFT", "0");
             Exception refused = Assert.ThrowsAny<Exception>(() => this.form.GetValue("AnalogInput.Ch1.Frequency"));
             Assert.Contains("FFT not calculated", refused.Message);
+            Assert.Empty(this.form.GetStream("AnalogInput.Ch1.FFT", false, ""));
             Assert.Equal(0.7071, this.form.GetValue("AnalogInput.Ch1.RMS"), 2);
         }
 

@@ -331,6 +331,11 @@ namespace LORREVEX.Modules
                         this.fft[channel] = Analysis.Spectrum(selection, this.options.InputFFTWindowType);
                         Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, this.options.InputFFTWindowType, this.AllValues, channel);
                     }
+                    else
+                    {
+                        // No spectrum of the old data stays on the FFT displays.
+                        this.fft[channel] = new double[0];
+                    }
                     if (this.CalculateSignalForm)
                     {
                         Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.Holdtime, this.AllValues, channel);
