@@ -115,6 +115,8 @@ namespace LORREVEX.Forms
             }
             if (yMax <= yMin)
             {
+                // A flat curve (silence, no active filter) in the middle, not hidden on the frame.
+                yMin -= 0.5;
                 yMax = yMin + 1;
             }
             Func<double, float> px = x => (float)(area.Left + (scaleX(x) - xMin) / (xMax - xMin) * area.Width);
