@@ -48,6 +48,8 @@ namespace LORREVEX.Tests
         {
             this.PlaySine(1000, 1);
             Assert.Equal(0.7071, this.form.GetValue("AnalogInput.Ch1.RMS"), 2);
+            // From the (Hanning) spectrum: the window's noise bandwidth taken out.
+            Assert.Equal(0.7071, this.form.GetValue("AnalogInput.Ch1.RMSBase"), 2);
             Assert.Equal(1000, this.form.GetValue("AnalogInput.Ch1.Frequency"), 0);
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.THDAll"), 0, 0.01);
             Assert.Equal(-3.01, this.form.GetValue("RMSDBVCh1"), 1);
@@ -65,6 +67,10 @@ namespace LORREVEX.Tests
             Assert.InRange(api.THDOddCh1, 0.35, 0.5);
             Assert.InRange(api.THDEvenCh1, 0, 0.05);
             Assert.InRange(api.DutyCycleCh1, 45, 55);
+            // No level holds for 2 ms: a half period of 500 Hz is 1 ms.
+            this.form.SetValue("AnalogInput.HoldTime", "0.002");
+            this.form.SetEvent("AnalogInput.Analyze");
+            Assert.Equal(0, api.HighTimeCh1);
         }
 
         [Fact]
@@ -76,7 +82,7 @@ namespace LORREVEX.Tests
             g.WaveForm = "Triangle";
             g.AmplitudeRMS = 1;
             Assert.Equal(Math.Sqrt(3), g.AmplitudeVolt, 6);
-            Assert.ThrowsAny<Exception>(() => g.WaveForm = "Wobble");
+            Assert.Contains("Wobble", Assert.ThrowsAny<Exception>(() => g.WaveForm = "Wobble").Message);
             Assert.ThrowsAny<Exception>(() => AudioAnalyzerComServer.AudioAnalyzerInterface.Generator(11));
         }
 
@@ -84,6 +90,10 @@ namespace LORREVEX.Tests
         public void WaitForNewDataTimesOutWhileTheInputIsStopped()
         {
             AudioAnalyzerInterface api = AudioAnalyzerComServer.AudioAnalyzerInterface;
+            // A line the card lacks is refused and stops the running input.
+            this.form.SetValue("InputRun", "1");
+            Assert.ThrowsAny<Exception>(() => this.form.SetValue("InputMixerLine", "Optical"));
+            Assert.False(api.InputRun);
             api.WaitReset();
             Assert.False(api.Wait(false, true));
         }

@@ -154,6 +154,11 @@ namespace LORREVEX.Modules
             {
                 return;
             }
+            if (value && (this.options.InputMixerDevice != SoundCard.Device.Name || Array.IndexOf(SoundCard.Device.Lines, this.options.InputMixerLine) < 0))
+            {
+                // Refused here: on the acquisition thread the device's error would end the program.
+                throw new Exception("No such input line: " + this.options.InputMixerDevice + " / " + this.options.InputMixerLine);
+            }
             if (value && this.acquisition != null && this.acquisition != Thread.CurrentThread)
             {
                 // A thread that stopped itself after a single buffer ends before a new one starts.
@@ -324,11 +329,16 @@ namespace LORREVEX.Modules
                     if (this.CalculateFFT)
                     {
                         this.fft[channel] = Analysis.Spectrum(selection, this.options.InputFFTWindowType);
-                        Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, selection.Length, this.AllValues, channel);
+                        Analysis.SpectrumValues(this.fft[channel], this.LastSampleRate, this.options.InputFFTWindowType, this.AllValues, channel);
+                    }
+                    else
+                    {
+                        // No spectrum of the old data stays on the FFT displays.
+                        this.fft[channel] = new double[0];
                     }
                     if (this.CalculateSignalForm)
                     {
-                        Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.AllValues, channel);
+                        Analysis.SignalFormValues(selection, this.LastSampleRate, this.ThresholdLow, this.ThresholdHigh, this.Holdtime, this.AllValues, channel);
                     }
                 }
             }
