@@ -62,6 +62,7 @@ namespace LORREVEX.Tests
                 remote.SetEvent("AnalogInput.Single");
                 Assert.Equal(2000, remote.GetValue("AnalogInput.Ch1.Frequency"), 0);
                 Assert.Equal(4096, remote.GetValues("AnalogInput.Ch1.RealData").Length);
+                Assert.Contains("NoSuch.Value", Assert.ThrowsAny<Exception>(() => remote.GetValue("NoSuch.Value")).Message);
             }
             finally
             {

@@ -59,11 +59,7 @@ namespace LORREVEX.AUDIOANALYZER
 
         private T Run<T>(Func<T> call)
         {
-            if (this.invokeLevel != InvokeLevel.None && this.mainForm.InvokeRequired)
-            {
-                return (T)this.mainForm.Invoke(call);
-            }
-            return call();
+            return this.invokeLevel != InvokeLevel.None ? this.mainForm.InvokeCall(call) : call();
         }
 
         /// <summary>

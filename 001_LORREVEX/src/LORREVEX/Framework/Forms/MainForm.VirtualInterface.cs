@@ -133,6 +133,26 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
+        ///     Runs call on the window's thread; what call throws reaches the caller as it is.
+        /// </summary>
+        public T InvokeCall<T>(Func<T> call)
+        {
+            if (!this.InvokeRequired)
+            {
+                return call();
+            }
+            try
+            {
+                return (T)this.Invoke(call);
+            }
+            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>
         ///     Shows a line in the trace, from any thread.
         /// </summary>
         public void Trace(string text, System.Drawing.Color color)

@@ -28,7 +28,7 @@ namespace LORREVEX.Framework.Interface
 
         private T Run<T>(Func<T> call)
         {
-            return this.mainForm.InvokeRequired ? (T)this.mainForm.Invoke(call) : call();
+            return this.mainForm.InvokeCall(call);
         }
 
         private void Run(Action call)

@@ -79,7 +79,7 @@ namespace LORREVEX.Framework.Interface
 
         private T Invoke<T>(Func<T> call)
         {
-            return this.MainForm.InvokeRequired ? (T)this.MainForm.Invoke(call) : call();
+            return this.MainForm.InvokeCall(call);
         }
     }
 }
