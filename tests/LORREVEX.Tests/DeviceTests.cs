@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 using LORREVEX.Forms;
@@ -55,6 +56,14 @@ namespace LORREVEX.Tests
             this.form.SetValue("AudioGainCh2", "7");
             Assert.Equal("12", this.form.AudioGainSelectCommunication.Query("3 GAIN1?"));
             Assert.Equal("7", this.form.AudioGainSelectCommunication.Query("3 GAIN2?"));
+            // A loaded preset goes to the device and into the window.
+            this.form.SavePreset("DeviceTest");
+            this.form.SetValue("AudioGainCh1", "5");
+            this.form.LoadPreset("DeviceTest");
+            File.Delete(Path.Combine(LORREVEX.Framework.Forms.MainForm.SettingsFolder, "Presets", "DeviceTest.xml"));
+            Assert.Equal("12", this.form.AudioGainSelectCommunication.Query("3 GAIN1?"));
+            this.form.AudioGainSelect.Show();
+            Assert.Contains(12m, this.form.AudioGainSelect.Controls[0].Controls.OfType<System.Windows.Forms.NumericUpDown>().Select(n => n.Value));
             // No device answers at another address.
             Assert.ThrowsAny<Exception>(() => this.form.SetValue("AudioGainAddress", "4"));
         }

@@ -485,11 +485,7 @@ namespace LORREVEX.AUDIOANALYZER
             {
                 this.form.Input.SetRun(false);
                 this.form.Output.SetRun(false);
-                AudioAnalyzerOptionsData defaults = new AudioAnalyzerOptionsData();
-                foreach (PropertyInfo property in typeof(AudioAnalyzerOptionsData).GetProperties().Where(p => p.CanRead && p.CanWrite))
-                {
-                    property.SetValue(this.Options, property.GetValue(defaults));
-                }
+                MainForm.CopyOptions(new AudioAnalyzerOptionsData(), this.Options);
                 this.form.Input.ThresholdLow = this.form.Input.ThresholdHigh = this.form.Input.Holdtime = 0;
                 this.form.Input.Single = 0;
                 this.Clear();

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
+using LORREVEX.Framework.Forms;
 using LORREVEX.Framework.Options;
 
 namespace LORREVEX.Forms
@@ -25,8 +27,8 @@ namespace LORREVEX.Forms
         }
 
         /// <summary>
-        /// Takes over the stab data settings and starts input and output again, so that the
-        /// settings take effect.
+        /// Takes over the stab data settings, starts input and output again, so that the settings
+        /// take effect, sends the device settings and shows the settings in the open windows.
         /// </summary>
         protected override void ApplyOptions()
         {
@@ -42,6 +44,12 @@ namespace LORREVEX.Forms
                 this.Input.SetRun(true);
             }
             this.Output.SetRun(this.Output.Running);
+            SettingsTable.Try(this.AudioGainSelect, this.AudioGainSelect.Apply);
+            SettingsTable.Try(this.AudioTransceiverSelect, this.AudioTransceiverSelect.Apply);
+            foreach (Tool tool in this.Tools.Where(t => t.Visible))
+            {
+                tool.RefreshReadings();
+            }
             base.ApplyOptions();
         }
 

@@ -1,6 +1,6 @@
-using System;
 using System.Windows.Forms;
 
+using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Framework.Forms;
 using LORREVEX.Framework.Hardware;
 using LORREVEX.Options;
@@ -16,47 +16,22 @@ namespace LORREVEX.Forms
     {
         private readonly AudioAnalyzerOptionsData options;
         private readonly RS232 link;
-        private readonly SettingsTable table = new SettingsTable();
-        private readonly CheckBox activeCheckBox = new CheckBox { Text = "Active" };
-        private readonly NumericUpDown comPortUpDown = SettingsTable.Number();
-        private readonly NumericUpDown baudrateUpDown = SettingsTable.Number();
-        private readonly NumericUpDown addressUpDown = SettingsTable.Number();
-        private readonly NumericUpDown ch1UpDown = SettingsTable.Number();
-        private readonly NumericUpDown ch2UpDown = SettingsTable.Number();
-        private bool showing;
 
         public AudioGainSelect(AudioAnalyzerOptionsData options, RS232 link)
         {
             this.options = options;
             this.link = link;
-            this.table.Add("", this.activeCheckBox);
-            this.table.Add("COM port", this.comPortUpDown);
-            this.table.Add("Baud rate", this.baudrateUpDown);
-            this.table.Add("Address", this.addressUpDown);
-            this.table.Add("Gain Ch1", this.ch1UpDown);
-            this.table.Add("Gain Ch2", this.ch2UpDown);
-            this.Controls.Add(this.table);
-            this.Apply();
-
-            this.activeCheckBox.CheckedChanged += this.SettingChanged;
-            foreach (NumericUpDown upDown in new[] { this.comPortUpDown, this.baudrateUpDown, this.addressUpDown, this.ch1UpDown, this.ch2UpDown })
-            {
-                upDown.ValueChanged += this.SettingChanged;
-            }
+            this.AddSetting("", new CheckBox { Text = "Active" }, () => options.AudioGainActive, v => Api.AudioGainActive = v == "1");
+            this.AddSetting("COM port", SettingsTable.Number(), () => options.AudioGainCOMPort, v => Api.AudioGainCOMPort = int.Parse(v));
+            this.AddSetting("Baud rate", SettingsTable.Number(), () => options.AudioGainBaudrate, v => Api.AudioGainBaudrate = int.Parse(v));
+            this.AddSetting("Address", SettingsTable.Number(), () => options.AudioGainAddress, v => Api.AudioGainAddress = int.Parse(v));
+            this.AddSetting("Gain Ch1", SettingsTable.Number(), () => options.AudioGainCh1, v => Api.AudioGainCh1 = int.Parse(v));
+            this.AddSetting("Gain Ch2", SettingsTable.Number(), () => options.AudioGainCh2, v => Api.AudioGainCh2 = int.Parse(v));
         }
 
-        private void SettingChanged(object sender, EventArgs e)
+        private static AudioAnalyzerInterface Api
         {
-            if (!this.showing)
-            {
-                this.options.AudioGainActive = this.activeCheckBox.Checked;
-                this.options.AudioGainCOMPort = (int)this.comPortUpDown.Value;
-                this.options.AudioGainBaudrate = (int)this.baudrateUpDown.Value;
-                this.options.AudioGainAddress = (int)this.addressUpDown.Value;
-                this.options.AudioGainCh1 = (int)this.ch1UpDown.Value;
-                this.options.AudioGainCh2 = (int)this.ch2UpDown.Value;
-                SettingsTable.Try(this, this.Apply);
-            }
+            get { return AudioAnalyzerComServer.AudioAnalyzerInterface; }
         }
 
         /// <summary>
@@ -64,15 +39,7 @@ namespace LORREVEX.Forms
         /// </summary>
         public void Apply()
         {
-            this.showing = true;
-            this.activeCheckBox.Checked = this.options.AudioGainActive;
-            this.comPortUpDown.Value = this.options.AudioGainCOMPort;
-            this.baudrateUpDown.Value = this.options.AudioGainBaudrate;
-            this.addressUpDown.Value = this.options.AudioGainAddress;
-            this.ch1UpDown.Value = this.options.AudioGainCh1;
-            this.ch2UpDown.Value = this.options.AudioGainCh2;
-            this.showing = false;
-
+            this.LoadSettings();
             if (this.options.AudioGainActive)
             {
                 string portName = "COM" + this.options.AudioGainCOMPort;

@@ -12,7 +12,7 @@ namespace LORREVEX.Forms
 
         public AudioTransceiver()
         {
-            this.table.Add("Firmware", this.versionLabel);
+            this.AddRow("Firmware", this.versionLabel);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace LORREVEX.Forms
     {
         private readonly LORREVEX.Modules.Input input;
         private readonly AudioAnalyzerOptionsData options;
-        private readonly ComboBox curveSetComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
+        private readonly ComboBox curveSetComboBox = SettingsTable.List();
         private readonly Label stateLabel = new Label { AutoSize = true };
         private bool showingCurveSets;
 
@@ -36,11 +36,11 @@ namespace LORREVEX.Forms
             buttons.Controls.Add(this.Button("Options", () => this.OptionsWindow.Show()));
             buttons.Controls.Add(this.stateLabel);
             this.Controls.Add(buttons);
-            this.AddSetting("Device", Choice(SoundCard.Device.Name), () => Api.InputMixerDevice, v => Api.InputMixerDevice = v);
-            this.AddSetting("Line", Choice(SoundCard.Device.Lines), () => Api.InputMixerLine, v => Api.InputMixerLine = v);
-            this.AddSetting("Sample rate", Choice("8000", "11025", "22050", "44100", "48000", "96000", "192000"), () => Api.InputSampleRate, v => Api.InputSampleRate = Convert.ToUInt32(v));
-            this.AddSetting("Buffer size", Choice("256", "512", "1024", "2048", "4096", "8192", "16384", "32768", "65536"), () => Api.InputBufferSize, v => Api.InputBufferSize = Convert.ToUInt32(v));
-            this.AddSetting("Bits", Choice("8", "16", "24", "32"), () => Api.InputBitsPerSample, v => Api.InputBitsPerSample = Convert.ToInt32(v));
+            this.AddSetting("Device", SettingsTable.List(SoundCard.Device.Name), () => Api.InputMixerDevice, v => Api.InputMixerDevice = v);
+            this.AddSetting("Line", SettingsTable.List(SoundCard.Device.Lines), () => Api.InputMixerLine, v => Api.InputMixerLine = v);
+            this.AddSetting("Sample rate", SettingsTable.List("8000", "11025", "22050", "44100", "48000", "96000", "192000"), () => Api.InputSampleRate, v => Api.InputSampleRate = Convert.ToUInt32(v));
+            this.AddSetting("Buffer size", SettingsTable.List("256", "512", "1024", "2048", "4096", "8192", "16384", "32768", "65536"), () => Api.InputBufferSize, v => Api.InputBufferSize = Convert.ToUInt32(v));
+            this.AddSetting("Bits", SettingsTable.List("8", "16", "24", "32"), () => Api.InputBitsPerSample, v => Api.InputBitsPerSample = Convert.ToInt32(v));
             this.AddSetting("Curve set", this.curveSetComboBox, () => this.curveSetComboBox.SelectedItem, this.LoadCurveSet);
         }
 
@@ -58,16 +58,6 @@ namespace LORREVEX.Forms
         /// The window with the further input settings, opened by the Options button.
         /// </summary>
         public InputSelectOptions OptionsWindow { get; set; }
-
-        /// <summary>
-        /// A list to choose from, as the setting rows use it.
-        /// </summary>
-        internal static ComboBox Choice(params string[] items)
-        {
-            ComboBox comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
-            comboBox.Items.AddRange(items);
-            return comboBox;
-        }
 
         private Button Button(string text, Action click)
         {

@@ -15,7 +15,7 @@ namespace LORREVEX.Forms
         public InputSelectOptions()
         {
             this.ClientSize = new Size(320, 200);
-            this.AddSetting("FFT window", InputSelect.Choice(LORREVEX.Modules.Input.FFTWindowTypes), () => Api.InputFFTWindowType, v => Api.InputFFTWindowType = v);
+            this.AddSetting("FFT window", SettingsTable.List(LORREVEX.Modules.Input.FFTWindowTypes), () => Api.InputFFTWindowType, v => Api.InputFFTWindowType = v);
             this.AddSetting("Averages", new NumericUpDown { Maximum = 1000 }, () => Api.Averages, v => Api.Averages = int.Parse(v));
             this.AddSetting("Oversampling", new NumericUpDown { Maximum = 100 }, () => Api.OverSampling, v => Api.OverSampling = int.Parse(v));
             this.AddSetting("Smooth", new NumericUpDown { Maximum = 1000 }, () => Api.Smooth, v => Api.Smooth = int.Parse(v));

@@ -33,24 +33,22 @@ namespace LORREVEX.Forms
         private readonly TextBox receivedTextBox = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill };
         private readonly Timer receiveTimer = new Timer { Interval = 100 };
 
-        protected readonly SettingsTable table = new SettingsTable();
-
         public RS232()
         {
             this.portComboBox.Items.AddRange(SerialPort.GetPortNames());
             this.baudRateComboBox.Items.AddRange(new object[] { "9600", "19200", "38400", "57600", "115200", "921600" });
-            this.table.Add("Port", this.portComboBox);
-            this.table.Add("Baud rate", this.baudRateComboBox);
-            this.table.Add("Data bits", this.dataBitsUpDown);
-            this.table.Add("Parity", this.parityComboBox);
-            this.table.Add("Stop bits", this.stopBitsComboBox);
-            this.table.Add("Flow control", this.flowControlComboBox);
-            this.table.Add("", this.rtsCheckBox);
-            this.table.Add("", this.dtrCheckBox);
-            this.table.Add("", this.openButton);
-            this.table.Add("Send", this.sendTextBox);
+            this.AddRow("Port", this.portComboBox);
+            this.AddRow("Baud rate", this.baudRateComboBox);
+            this.AddRow("Data bits", this.dataBitsUpDown);
+            this.AddRow("Parity", this.parityComboBox);
+            this.AddRow("Stop bits", this.stopBitsComboBox);
+            this.AddRow("Flow control", this.flowControlComboBox);
+            this.AddRow("", this.rtsCheckBox);
+            this.AddRow("", this.dtrCheckBox);
+            this.AddRow("", this.openButton);
+            this.AddRow("Send", this.sendTextBox);
             this.Controls.Add(this.receivedTextBox);
-            this.Controls.Add(this.table);
+            this.receivedTextBox.BringToFront();
             this.ClientSize = new System.Drawing.Size(320, 480);
             this.Parameter = new RS232Parameter();
 

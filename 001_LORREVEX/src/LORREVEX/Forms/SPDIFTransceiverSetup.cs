@@ -11,16 +11,14 @@ namespace LORREVEX.Forms
     public class SPDIFTransceiverSetup : Tool
     {
         private readonly SPDIFTransceiver transceiver;
-        private readonly SettingsTable table = new SettingsTable();
         private readonly ComboBox sampleRateComboBox = SettingsTable.List(32000, 44100, 48000, 88200, 96000, 192000);
         private readonly ComboBox bitsComboBox = SettingsTable.List(16, 20, 24);
 
         public SPDIFTransceiverSetup(SPDIFTransceiver transceiver)
         {
             this.transceiver = transceiver;
-            this.table.Add("Sample rate", this.sampleRateComboBox);
-            this.table.Add("Bits per sample", this.bitsComboBox);
-            this.Controls.Add(this.table);
+            this.AddRow("Sample rate", this.sampleRateComboBox);
+            this.AddRow("Bits per sample", this.bitsComboBox);
             this.sampleRateComboBox.SelectedItem = 48000;
             this.bitsComboBox.SelectedItem = 24;
 

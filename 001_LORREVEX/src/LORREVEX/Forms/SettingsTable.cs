@@ -7,24 +7,10 @@ using LORREVEX.Options;
 namespace LORREVEX.Forms
 {
     /// <summary>
-    /// The settings of a device window: one labelled control a row.
+    /// The controls of the windows' setting rows (Tool.AddSetting, Tool.AddRow).
     /// </summary>
-    public class SettingsTable : TableLayoutPanel
+    public static class SettingsTable
     {
-        public SettingsTable()
-        {
-            this.ColumnCount = 2;
-            this.AutoSize = true;
-            this.Dock = DockStyle.Top;
-        }
-
-        public T Add<T>(string label, T control) where T : Control
-        {
-            this.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
-            this.Controls.Add(control);
-            return control;
-        }
-
         /// <summary>
         /// A whole number of any size.
         /// </summary>
@@ -38,7 +24,7 @@ namespace LORREVEX.Forms
         /// </summary>
         public static ComboBox List(params object[] items)
         {
-            ComboBox comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+            ComboBox comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
             comboBox.Items.AddRange(items);
             return comboBox;
         }

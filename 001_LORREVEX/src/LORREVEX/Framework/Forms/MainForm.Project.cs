@@ -250,7 +250,7 @@ namespace LORREVEX.Framework.Forms
             this.ApplyOptions();
         }
 
-        private static void CopyOptions(OptionsBase from, OptionsBase to)
+        internal static void CopyOptions(OptionsBase from, OptionsBase to)
         {
             foreach (PropertyInfo property in to.GetType().GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
             {

@@ -87,13 +87,7 @@ namespace LORREVEX.Framework.Forms
         /// </summary>
         protected T AddSetting<T>(string label, T control, Func<object> get, Action<string> set) where T : Control
         {
-            if (this.settingsTable == null)
-            {
-                this.settingsTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
-                this.Controls.Add(this.settingsTable);
-            }
-            this.settingsTable.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
-            this.settingsTable.Controls.Add(control);
+            this.AddRow(label, control);
             ComboBox comboBox = control as ComboBox;
             NumericUpDown numeric = control as NumericUpDown;
             CheckBox checkBox = control as CheckBox;
@@ -149,6 +143,21 @@ namespace LORREVEX.Framework.Forms
             {
                 checkBox.CheckedChanged += changed;
             }
+            return control;
+        }
+
+        /// <summary>
+        ///     Adds a labelled row to the window's settings table.
+        /// </summary>
+        protected T AddRow<T>(string label, T control) where T : Control
+        {
+            if (this.settingsTable == null)
+            {
+                this.settingsTable = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2 };
+                this.Controls.Add(this.settingsTable);
+            }
+            this.settingsTable.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
+            this.settingsTable.Controls.Add(control);
             return control;
         }
 
