@@ -19,21 +19,6 @@ namespace LORREVEX.Forms
         }
 
         /// <summary>
-        /// Runs what a menu item does; a failure becomes the last error.
-        /// </summary>
-        private void RunMenuAction(Action action)
-        {
-            try
-            {
-                action();
-            }
-            catch (Exception ex)
-            {
-                this.SetLastError(ex);
-            }
-        }
-
-        /// <summary>
         /// Calibrates the input line against a sine of known RMS voltage on channel 1: its
         /// calibration value becomes the volts per full scale that make the reading the reference.
         /// </summary>

@@ -106,22 +106,22 @@ namespace LORREVEX.Forms
 
         private void OutputCalibrationToolStripMenuItemClick(object sender, EventArgs e)
         {
-            this.RunMenuAction(this.CalibrateOutput);
+            SettingsTable.Try(this, this.CalibrateOutput);
         }
 
         private void InputCalibrationToolStripMenuItemClick(object sender, EventArgs e)
         {
-            this.RunMenuAction(this.CalibrateInput);
+            SettingsTable.Try(this, this.CalibrateInput);
         }
 
         private void ResetToolStripMenuItemClick(object sender, EventArgs e)
         {
-            this.RunMenuAction(AudioAnalyzerComServer.AudioAnalyzerInterface.Reset);
+            SettingsTable.Try(this, AudioAnalyzerComServer.AudioAnalyzerInterface.Reset);
         }
 
         private void ImportToolStripMenuItemClick(object sender, EventArgs e)
         {
-            this.RunMenuAction(() =>
+            SettingsTable.Try(this, () =>
             {
                 if (this.openCurveDialog.ShowDialog(this) == DialogResult.OK)
                 {
@@ -132,7 +132,7 @@ namespace LORREVEX.Forms
 
         private void ExportToolStripMenuItemClick(object sender, EventArgs e)
         {
-            this.RunMenuAction(this.ExportCurves);
+            SettingsTable.Try(this, this.ExportCurves);
         }
 
         /// <summary>

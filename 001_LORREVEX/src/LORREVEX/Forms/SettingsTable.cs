@@ -7,7 +7,8 @@ using LORREVEX.Options;
 namespace LORREVEX.Forms
 {
     /// <summary>
-    /// The controls of the windows' setting rows (Tool.AddSetting, Tool.AddRow).
+    /// The controls of the windows' setting rows (Tool.AddSetting, Tool.AddRow), and how a window
+    /// runs what the user asks for.
     /// </summary>
     public static class SettingsTable
     {

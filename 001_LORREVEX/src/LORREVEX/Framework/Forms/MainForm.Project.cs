@@ -39,17 +39,6 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
-        ///     The file the project was last loaded from or saved to, or null.
-        /// </summary>
-        public string ProjectFile
-        {
-            get
-            {
-                return this.projectFile;
-            }
-        }
-
-        /// <summary>
         ///     The files the project embeds (user scripts, logic designers, user screens); they are
         ///     saved and loaded with the project.
         /// </summary>
