@@ -86,6 +86,14 @@ namespace LORREVEX.Tests
             Assert.Equal(44100u, this.form.Input.LastSampleRate);
             Assert.NotEmpty(this.form.Input.FFTDisplay.GetCurves().Curves[0].Y);
 
+            // A setting changed by name shows in the open window, also with the input stopped.
+            AudioAnalyzerComServer.AudioAnalyzerInterface.InputSampleRate = 96000;
+            for (DateTime end = DateTime.Now.AddMilliseconds(300); DateTime.Now < end;)
+            {
+                Application.DoEvents();
+            }
+            Assert.Equal("96000", sampleRate.Text);
+
             this.form.SetValue("InputLock", "1");
             Assert.False(sampleRate.Parent.Enabled && sampleRate.Enabled);
             this.form.SetValue("InputLock", "0");

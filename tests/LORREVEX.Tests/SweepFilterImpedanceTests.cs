@@ -49,6 +49,8 @@ namespace LORREVEX.Tests
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0.69, 0.72);
 
             this.form.SetValue("Generator1.Frequency", "5000");
+            // The filter keeps its state from buffer to buffer: the first one may still ring.
+            this.form.GetValue("AnalogInput.Ch1.RMS");
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0, 0.02);
             Assert.InRange(this.form.GetValue("AnalogInput.Ch2.RMS"), 0.69, 0.72);
 

@@ -82,6 +82,7 @@ namespace LORREVEX.AUDIOANALYZER
         /// </summary>
         private void OnSettingChanged(string name)
         {
+            this.form.InvalidateTools();
             if (name.StartsWith("Input") && this.InputRun)
             {
                 this.Run(() => { this.form.Input.SetRun(false); this.form.Input.SetRun(true); });

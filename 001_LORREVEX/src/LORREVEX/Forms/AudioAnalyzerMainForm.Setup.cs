@@ -70,6 +70,15 @@ namespace LORREVEX.Forms
         }
 
         /// <summary>
+        /// Has the input timer refresh the windows also while the input is stopped: after a
+        /// setting changed by name or through the interface.
+        /// </summary>
+        internal void InvalidateTools()
+        {
+            this.inputDataChanged = true;
+        }
+
+        /// <summary>
         /// Takes over what the input has recorded and refreshes the readings.
         /// </summary>
         private void InputTimerTick(object sender, EventArgs e)
