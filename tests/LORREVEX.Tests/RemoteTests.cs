@@ -71,5 +71,26 @@ namespace LORREVEX.Tests
             System.Threading.Thread.Sleep(1000);
             Assert.ThrowsAny<Exception>(() => VirtualInterface.GetVirtualInterface("RemoteTest").Ping());
         }
+
+        [Fact]
+        public void SecondStartOfARunningInstanceEndsByItself()
+        {
+            string exe = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LORREVEX.exe"));
+            IVirtualInterface remote = VirtualInterface.OpenToolmonitorEx(exe, "", "SecondStart", "SecondStart", false, false, false);
+            try
+            {
+                using (System.Diagnostics.Process second = System.Diagnostics.Process.Start(exe, "\"SecondStart\" \"\""))
+                {
+                    Assert.True(second.WaitForExit(20000));
+                    Assert.Equal(0, second.ExitCode);
+                }
+                Assert.Equal(1, remote.Ping());
+                Assert.True(remote.GetValue("AnalogInput.Ch1.RMS") >= 0);
+            }
+            finally
+            {
+                remote.CloseToolmonitor(true);
+            }
+        }
     }
 }

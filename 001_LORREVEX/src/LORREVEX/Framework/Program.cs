@@ -115,7 +115,28 @@ namespace LORREVEX.Framework
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new LORREVEX.Forms.AudioAnalyzerMainForm(args.Length == 0 ? LoadStartSettings() : Parse(args)));
+            Program program = args.Length == 0 ? LoadStartSettings() : Parse(args);
+            if (program.IsServed())
+            {
+                Console.Error.WriteLine("LORREVEX: instance \"{0}\" already runs; this start ends.", program.Instance);
+                return;
+            }
+            Application.Run(new LORREVEX.Forms.AudioAnalyzerMainForm(program));
+        }
+
+        /// <summary>
+        ///     True when a running copy already answers on this instance's remote channel.
+        /// </summary>
+        private bool IsServed()
+        {
+            try
+            {
+                return LORREVEX.Interfaces.CommandLine.VirtualInterface.GetVirtualInterface(this.Instance).Ping() == 1;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }
