@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Forms;
+using LORREVEX.Framework.Forms;
 using Xunit;
 
 namespace LORREVEX.Tests
@@ -42,6 +43,24 @@ namespace LORREVEX.Tests
             ((NumericUpDown)this.Editor("Filter 10", "FilterOrder")).Value = 3;
             Assert.Equal("HighPass", this.api.Filter(10).FilterType);
             Assert.Equal(3, this.api.Filter10FilterOrder);
+        }
+
+        [Fact]
+        public void ANumberTypedIntoAFieldAppliesWhenTheFieldIsLeft()
+        {
+            this.MenuItem("generator1ToolStripMenuItem").PerformClick();
+            Tool tool = this.form.FindTool("Generator 1");
+            NumericUpDown amplitude = (NumericUpDown)this.Editor("Generator 1", "AmplitudeVolt");
+            for (int i = 1; i <= 3; i++)
+            {
+                amplitude.Focus();
+                amplitude.Text = i.ToString();
+                // The refresh after a buffer leaves the field being edited alone.
+                tool.RefreshReadings();
+                this.Editor("Generator 1", "Frequency").Focus();
+                Application.DoEvents();
+                Assert.Equal(i, this.api.Generator1AmplitudeVolt);
+            }
         }
 
         [Fact]

@@ -100,7 +100,11 @@ namespace LORREVEX.Framework.Forms
                 }
                 else if (numeric != null)
                 {
-                    numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                    // A field being edited keeps what is typed; it applies when the field is left.
+                    if (!numeric.ContainsFocus)
+                    {
+                        numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, Convert.ToDecimal(value)));
+                    }
                 }
                 else if (comboBox != null && comboBox.DropDownStyle == ComboBoxStyle.DropDownList)
                 {
@@ -138,6 +142,15 @@ namespace LORREVEX.Framework.Forms
             else if (numeric != null)
             {
                 numeric.ValueChanged += changed;
+                // Mono's field may not take in what was typed when it is left: take it in here.
+                numeric.Leave += (sender, e) =>
+                {
+                    decimal typed;
+                    if (decimal.TryParse(numeric.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+                    {
+                        numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, typed));
+                    }
+                };
             }
             else if (checkBox != null)
             {
