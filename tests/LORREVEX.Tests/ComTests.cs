@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using LORREVEX.AUDIOANALYZER;
 using LORREVEX.Forms;
-using LORREVEX.Framework.Controls;
+using LORREVEX.Framework.Forms;
 using LORREVEX.Framework.Interface;
 using LORREVEX.Framework.Options;
 using LORREVEX.Interfaces.CommandLine;
@@ -14,14 +14,6 @@ namespace LORREVEX.Tests
 {
     public class ComTests
     {
-        private class LevelControl : Control, IMCDControlsUserLevelSupport, IMCDControlsTestModeSupport
-        {
-            public UserLevel AllowedUserLevel { get; set; }
-            public UserLevel UserLevel { get; set; }
-            public TestMode AllowedTestMode { get; set; }
-            public TestMode TestMode { get; set; }
-        }
-
         [Fact]
         public void ComServerRunsTheAnalyzerOnItsOwnThreadUntilClose()
         {
@@ -76,14 +68,18 @@ namespace LORREVEX.Tests
             AudioAnalyzerMainForm form = Analyzer.Start("LevelTest");
             try
             {
-                LevelControl control = new LevelControl();
-                Panel panel = new Panel();
-                panel.Controls.Add(control);
-                form.InputSelect.Controls.Add(panel);
-                AudioAnalyzerComServer.AudioAnalyzerInterface.SetUserLevel(UserLevel.Service);
-                AudioAnalyzerComServer.AudioAnalyzerInterface.SetTestMode(TestMode.On);
-                Assert.Equal(UserLevel.Service, control.UserLevel);
-                Assert.Equal(TestMode.On, control.TestMode);
+                AudioAnalyzerInterface api = AudioAnalyzerComServer.AudioAnalyzerInterface;
+                Tool tool = form.FindTool("Generator 1");
+                Control frequency = tool.Controls.Find("Frequency", true)[0];
+                tool.AllowedUserLevel = UserLevel.Service;
+                tool.AllowedTestMode = TestMode.On;
+                api.SetTestMode(TestMode.On);
+                api.SetUserLevel(UserLevel.Master);
+                Assert.False(frequency.Enabled);
+                api.SetUserLevel(UserLevel.Service);
+                Assert.True(frequency.Enabled);
+                api.SetTestMode(TestMode.Off);
+                Assert.False(frequency.Enabled);
             }
             finally
             {

@@ -5,20 +5,27 @@ namespace LORREVEX.Framework.Forms
     using System.Globalization;
     using System.Windows.Forms;
 
+    using LORREVEX.Framework.Controls;
+    using LORREVEX.Framework.Options;
     using LORREVEX.Framework.Tools;
 
     /// <summary>
     ///  Base of every tool window. A tool is bound to its menu item: a click shows or hides it
     ///  and the item's check mark follows. Its title (Text) is the name ShowWindow, HideWindow and
     ///  SetWindowTitle look it up by. Closing hides it, so its settings and position stay.
+    ///  Its controls are usable while its user level and test mode reach the ones it allows.
     /// </summary>
-    public class Tool : Form
+    public class Tool : Form, IMCDControlsUserLevelSupport, IMCDControlsTestModeSupport
     {
         private ToolStripMenuItem menuItem;
         private readonly List<Action> loaders = new List<Action>();
         private TableLayoutPanel settingsTable;
         private bool loading;
         private bool locked;
+        private UserLevel allowedUserLevel = UserLevel.Operator;
+        private UserLevel userLevel = UserLevel.Operator;
+        private TestMode allowedTestMode = TestMode.Off;
+        private TestMode testMode = TestMode.Off;
 
         public Tool()
         {
@@ -63,10 +70,68 @@ namespace LORREVEX.Framework.Forms
             set
             {
                 this.locked = value;
-                foreach (Control control in this.Controls)
-                {
-                    control.Enabled = !value;
-                }
+                this.EnableControls();
+            }
+        }
+
+        public UserLevel AllowedUserLevel
+        {
+            get
+            {
+                return this.allowedUserLevel;
+            }
+            set
+            {
+                this.allowedUserLevel = value;
+                this.EnableControls();
+            }
+        }
+
+        public UserLevel UserLevel
+        {
+            get
+            {
+                return this.userLevel;
+            }
+            set
+            {
+                this.userLevel = value;
+                this.EnableControls();
+            }
+        }
+
+        public TestMode AllowedTestMode
+        {
+            get
+            {
+                return this.allowedTestMode;
+            }
+            set
+            {
+                this.allowedTestMode = value;
+                this.EnableControls();
+            }
+        }
+
+        public TestMode TestMode
+        {
+            get
+            {
+                return this.testMode;
+            }
+            set
+            {
+                this.testMode = value;
+                this.EnableControls();
+            }
+        }
+
+        private void EnableControls()
+        {
+            bool usable = !this.locked && this.userLevel >= this.allowedUserLevel && this.testMode >= this.allowedTestMode;
+            foreach (Control control in this.Controls)
+            {
+                control.Enabled = usable;
             }
         }
 
