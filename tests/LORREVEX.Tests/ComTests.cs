@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -20,6 +22,20 @@ namespace LORREVEX.Tests
             public UserLevel UserLevel { get; set; }
             public TestMode AllowedTestMode { get; set; }
             public TestMode TestMode { get; set; }
+        }
+
+        /// <summary>
+        /// Whether the screen shows the form's main menu where the form has it.
+        /// </summary>
+        private static bool MenuOnScreen(Form form)
+        {
+            Application.DoEvents();
+            using (Bitmap pixel = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(pixel))
+            {
+                graphics.CopyFromScreen(form.MainMenuStrip.PointToScreen(new Point(2, 2)), Point.Empty, pixel.Size);
+                return pixel.GetPixel(0, 0).ToArgb() == form.MainMenuStrip.BackColor.ToArgb();
+            }
         }
 
         [Fact]
@@ -121,7 +137,7 @@ namespace LORREVEX.Tests
         public void WindowsAreEmbeddedIntoAControlByItsHandle()
         {
             AudioAnalyzerMainForm form = Analyzer.Start("EmbedTest");
-            Form host = new Form();
+            Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(600, 400) };
             Panel panel = new Panel { Dock = DockStyle.Fill };
             host.Controls.Add(panel);
             host.Show();
@@ -139,6 +155,11 @@ namespace LORREVEX.Tests
                 Assert.Equal(new System.Drawing.Size(320, 240), form.Input.EmbeddedFFTDisplay.Size);
                 api.ShowToolmonitorNonEmbedded();
                 Assert.True(form.TopLevel && form.Parent == null && form.Visible);
+                Assert.True(SpinWait.SpinUntil(() => MenuOnScreen(form), 2000));
+                api.Hide();
+                Assert.True(SpinWait.SpinUntil(() => !MenuOnScreen(form), 2000));
+                api.Show();
+                Assert.True(SpinWait.SpinUntil(() => MenuOnScreen(form), 2000));
                 Assert.ThrowsAny<Exception>(() => api.ShowEmbeddedForm(handle, 0, 0, 10, 10, 2, true));
                 Assert.ThrowsAny<Exception>(() => api.ShowEmbeddedForm(0, 0, 0, 10, 10, 0, true));
             }

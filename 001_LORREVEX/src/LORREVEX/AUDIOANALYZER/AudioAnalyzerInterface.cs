@@ -800,6 +800,8 @@ namespace LORREVEX.AUDIOANALYZER
                 {
                     this.mainForm.Parent = null;
                     this.mainForm.TopLevel = true;
+                    // Mono keeps an un-parented window inside its hidden parent window: a new handle is a top-level window.
+                    typeof(Control).GetMethod("RecreateHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.mainForm, null);
                     this.mainForm.FormBorderStyle = this.mainFormBorderStyle;
                 }
                 this.mainForm.Show();
