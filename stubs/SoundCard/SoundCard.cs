@@ -2,7 +2,9 @@
 // It is a loopback card named "AudioAnalyzer" with the lines "Analog" and "Digital": what the
 // program's output plays on a channel of a line, its input records on the same channel of that
 // line, each side at the sample rate it set. Recording runs in real time: a buffer of n samples
-// at rate r takes n / r seconds. For an impedance measurement a load can be wired between a
+// at rate r takes n / r seconds, and a line records on between its buffers: a buffer goes on where
+// the line's last one ended, unless that is more than a few buffers ago (the card's buffer ran
+// over), then it starts now. For an impedance measurement a load can be wired between a
 // channel's output and input (Load, SeriesResistor; SOUNDCARD_LOAD="<load ohms>" sets both channels).
 using System;
 using System.Collections.Generic;
@@ -24,6 +26,7 @@ namespace SoundCard
 
         private static readonly Stopwatch clock = Stopwatch.StartNew();
         private static readonly Dictionary<string, Playback> playing = new Dictionary<string, Playback>();
+        private static readonly Dictionary<string, double> recorded = new Dictionary<string, double>();
 
         /// <summary>
         /// The resistor through which the output drives a load.
@@ -88,16 +91,24 @@ namespace SoundCard
         }
 
         /// <summary>
-        /// Records count samples of both channels of a line at sampleRate: waits until they have
-        /// passed, then returns what the output played meanwhile (silence where nothing played).
+        /// Records count samples of both channels of a line at sampleRate, from where the line's
+        /// last Record ended (from now when that is more than three buffers ago): waits until they
+        /// have passed, then returns what the output played meanwhile (silence where nothing played).
         /// </summary>
         public static double[][] Record(string device, string line, uint sampleRate, int count)
         {
             string key = Key(device, line);
             // On the input's sample clock, so that at equal rates the output samples are taken as played.
-            double start = Math.Floor(clock.Elapsed.TotalSeconds * sampleRate) / sampleRate;
-            double end = start + count / (double)sampleRate;
-            int wait = (int)((end - clock.Elapsed.TotalSeconds) * 1000);
+            double now = clock.Elapsed.TotalSeconds, start = Math.Floor(now * sampleRate) / sampleRate, end, last;
+            lock (recorded)
+            {
+                if (recorded.TryGetValue(key, out last) && now - last <= 3.0 * count / sampleRate)
+                {
+                    start = Math.Round(last * sampleRate) / sampleRate;
+                }
+                recorded[key] = end = start + count / (double)sampleRate;
+            }
+            int wait = (int)Math.Ceiling((end - clock.Elapsed.TotalSeconds) * 1000);
             if (wait > 0)
             {
                 Thread.Sleep(wait);

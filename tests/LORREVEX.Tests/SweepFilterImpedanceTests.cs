@@ -49,9 +49,14 @@ namespace LORREVEX.Tests
             Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0.69, 0.72);
 
             this.form.SetValue("Generator1.Frequency", "5000");
-            // The filter keeps its state from buffer to buffer: the first one may still ring.
+            // The filter keeps its state from buffer to buffer: the first one after the tone change
+            // may still ring, the next ones (the card records on between them) must not.
             this.form.GetValue("AnalogInput.Ch1.RMS");
-            Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0, 0.02);
+            for (int i = 0; i < 3; i++)
+            {
+                // The 4th-order Butterworth with its 1 kHz corner (bilinear, 48 kHz) is 57.1 dB down at 5 kHz: 0.98 mV.
+                Assert.InRange(this.form.GetValue("AnalogInput.Ch1.RMS"), 0.00088, 0.0011);
+            }
             Assert.InRange(this.form.GetValue("AnalogInput.Ch2.RMS"), 0.69, 0.72);
 
             this.form.SetEvent("AllFiltersOff");
