@@ -126,6 +126,11 @@ namespace LORREVEX.Tests
         {
             WithAnalyzer(null, (form, api) =>
             {
+                // The display window is hidden: its export has the measurement after a Reset too.
+                MeasuredRms(form);
+                Click(form, "Reset");
+                form.SetValue("Generator1.ActiveCh1", "1");
+                form.SetValue("OutputRun", "1");
                 MeasuredRms(form);
                 double[] samples = api.DataCh1;
                 string file = Path.Combine(Path.GetTempPath(), "exported.xml");
@@ -133,7 +138,20 @@ namespace LORREVEX.Tests
                 form.SetValue("Generator1.AmplitudeVolt", "0.5");
                 MeasuredRms(form);
 
+                Action pump = () =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        System.Threading.Thread.Sleep(10);
+                        Application.DoEvents();
+                    }
+                };
+                form.FindTool("RMS").Show();
+                pump();
                 form.ImportCurveSet(file);
+                // The open windows show the imported set at once.
+                pump();
+                Assert.StartsWith("Ch1: 0.70", form.FindTool("RMS").Controls[0].Text);
                 Assert.Equal(1, form.GetValue("AnalogInput.ExistsCurveSet.exported"));
                 Assert.Equal(samples, api.DataCh1);
                 Assert.Equal(48000u, form.Input.LastSampleRate);

@@ -51,13 +51,14 @@ namespace LORREVEX.Forms
         }
 
         /// <summary>
-        /// Shows the current settings and readings again in the visible tool windows.
+        /// Shows the current settings and readings again in the visible tool windows; a hidden
+        /// display takes the new data too, for its Export.
         /// </summary>
         private void RedrawTools()
         {
             foreach (Tool tool in this.Tools)
             {
-                if (tool.Visible)
+                if (tool.Visible || tool is CurveDisplay)
                 {
                     tool.RefreshReadings();
                 }

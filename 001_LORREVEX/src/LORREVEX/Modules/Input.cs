@@ -313,6 +313,7 @@ namespace LORREVEX.Modules
                 }
             }
             this.ReAnalyzeData(samples, sampleRate);
+            this.DataAnalysed?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
