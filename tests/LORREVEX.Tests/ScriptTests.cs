@@ -80,6 +80,22 @@ namespace LORREVEX.Tests
         }
 
         [Fact]
+        public void ALoadedProjectPutsItsScriptIntoTheEditor()
+        {
+            string empty = System.IO.Path.GetTempFileName(), withScript = System.IO.Path.GetTempFileName();
+            this.form.SaveProject(empty);
+            this.Script("A", "");
+            this.form.SaveProject(withScript);
+            this.form.ScriptEditor.OpenScript("A");
+            this.form.ScriptEditor.InsertText("// before the load\n");
+            this.form.LoadProject(withScript);
+            this.form.ScriptEditor.InsertText("// after the load\n");
+            Assert.DoesNotContain("before", this.form.UserScripts.Single().Content);
+            this.form.LoadProject(empty);
+            Assert.Equal("", this.form.ScriptEditor.ScriptName);
+        }
+
+        [Fact]
         public void LogicDesignersAreKeptInTheProject()
         {
             string file = System.IO.Path.GetTempFileName();

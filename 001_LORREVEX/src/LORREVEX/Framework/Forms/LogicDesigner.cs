@@ -1,3 +1,6 @@
+// Stand-in for the logic designer editor, which the program does not hold (of it there are only
+// the node types in Framework/LogicDesigner/LogicNodeType.cs): a blank window that stands for one
+// logic designer of the project under its name.
 namespace LORREVEX.Framework.Forms
 {
     using System.Drawing;

@@ -114,6 +114,7 @@ namespace LORREVEX.Framework.Forms
             this.LoadOptions(project, fileName);
             this.EmbeddedFiles.Clear();
             this.EmbeddedFiles.AddRange(project.EmbeddedFiles);
+            this.scriptEditor?.ReloadScript();
             this.LoadLogicDesigners();
             this.LoadWindows(project);
             if (current)

@@ -79,6 +79,21 @@ namespace LORREVEX.Framework.Forms
         }
 
         /// <summary>
+        ///     After a load: shows the loaded project's script of the open name, or nothing when
+        ///     the project has none.
+        /// </summary>
+        public void ReloadScript()
+        {
+            if (this.Script != null)
+            {
+                this.OpenScript(this.ScriptName);
+                return;
+            }
+            this.ScriptName = this.nameComboBox.Text = this.sourceTextBox.Text = "";
+            this.errorListBox.Items.Clear();
+        }
+
+        /// <summary>
         ///     Puts the text at the caret of the source.
         /// </summary>
         public void InsertText(string text)
