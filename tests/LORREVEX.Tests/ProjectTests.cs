@@ -66,6 +66,33 @@ namespace LORREVEX.Tests
         }
 
         [Fact]
+        public void TextWindowsOfAProjectOpenInAFreshStart()
+        {
+            string file = TempFile("TextWindowsTest");
+            AudioAnalyzerMainForm form = Analyzer.Start("TextWindowsTest");
+            try
+            {
+                Item(form.MainMenuStrip.Items, "Change log").PerformClick();
+                form.SaveProject(file);
+            }
+            finally
+            {
+                Analyzer.Stop(form);
+            }
+            form = Analyzer.Start("TextWindowsTest");
+            try
+            {
+                form.LoadProject(file);
+                Assert.True(form.FindTool("Change log").Visible);
+            }
+            finally
+            {
+                Analyzer.Stop(form);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void RecentListKeepsOrderAndSize()
         {
             AudioAnalyzerMainForm form = Analyzer.Start("RecentTest");

@@ -12,6 +12,7 @@ namespace LORREVEX.Options
     [Serializable]
     public class AudioAnalyzerCalibrationData
     {
+        [XmlArrayItem("LineCalibration")]
         public List<LineCalibration> LineCalibrationCollection { get; } = new List<LineCalibration>();
 
         public static AudioAnalyzerCalibrationData LoadXml(string fileName)
@@ -23,19 +24,13 @@ namespace LORREVEX.Options
         }
 
         /// <summary>
-        /// One line calibration in the old format.
+        /// One line calibration in the old format: the current format's, under its own XML type
+        /// name so that the serializer keeps the two apart.
         /// </summary>
         [Serializable]
-        public class LineCalibration
+        [XmlType("OldLineCalibration")]
+        public class LineCalibration : LORREVEX.Options.LineCalibration
         {
-            public DateTime CalibrationDate { get; set; }
-            public double CalibrationValue { get; set; }
-            public string CardName { get; set; }
-            public string LineName { get; set; }
-            public string MachineName { get; set; }
-            public int MainSliderPosition { get; set; }
-            public int SubSliderPosition { get; set; }
-            public bool WaveIn { get; set; }
         }
     }
 }

@@ -168,7 +168,7 @@ namespace LORREVEX.Framework.Forms
             return string.Join(Environment.NewLine, registered);
         }
 
-        private void ShowText(string title, string file)
+        private Tool ShowText(string title, string file)
         {
             Tool tool = this.tools.FirstOrDefault(t => t.Text == title);
             if (tool == null)
@@ -179,6 +179,7 @@ namespace LORREVEX.Framework.Forms
             }
             tool.Show();
             tool.Activate();
+            return tool;
         }
 
         private void LocalToolStripMenuItemClick(object sender, EventArgs e)

@@ -253,6 +253,10 @@ namespace LORREVEX.Framework.Forms
             foreach (WindowPosition window in project.Windows)
             {
                 Tool tool = this.tools.FirstOrDefault(t => t.Text == window.Title);
+                if (tool == null && window.Visible && (window.Title == "Change log" || window.Title == "Help"))
+                {
+                    tool = this.ShowText(window.Title, window.Title == "Help" ? "Help.txt" : "ChangeLog.txt");
+                }
                 if (tool != null)
                 {
                     tool.SetBounds(window.Left, window.Top, window.Width, window.Height);
