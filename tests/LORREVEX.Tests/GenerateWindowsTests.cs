@@ -61,6 +61,14 @@ namespace LORREVEX.Tests
                 Application.DoEvents();
                 Assert.Equal(i, this.api.Generator1AmplitudeVolt);
             }
+            // Passing through a field that shows fewer decimals than its value changes nothing.
+            amplitude.Focus();
+            amplitude.Text = "0.5";
+            this.Editor("Generator 1", "AmplitudeRMS").Focus();
+            Application.DoEvents();
+            this.Editor("Generator 1", "Frequency").Focus();
+            Application.DoEvents();
+            Assert.Equal(0.5, this.api.Generator1AmplitudeVolt);
         }
 
         [Fact]

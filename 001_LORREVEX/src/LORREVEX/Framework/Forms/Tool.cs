@@ -207,11 +207,11 @@ namespace LORREVEX.Framework.Forms
             else if (numeric != null)
             {
                 numeric.ValueChanged += changed;
-                // Mono's field may not take in what was typed when it is left: take it in here.
+                // Mono's field may not take in what was typed when it is left: take in a text that is not the shown value.
                 numeric.Leave += (sender, e) =>
                 {
                     decimal typed;
-                    if (decimal.TryParse(numeric.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+                    if (numeric.Text != numeric.Value.ToString("F" + numeric.DecimalPlaces, CultureInfo.CurrentCulture) && decimal.TryParse(numeric.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
                     {
                         numeric.Value = Math.Max(numeric.Minimum, Math.Min(numeric.Maximum, typed));
                     }
