@@ -564,8 +564,11 @@ namespace LORREVEX.Forms
         protected override int GetStream(string name, out string[] value, bool query, bool stored)
         {
             int result = base.GetStream(name, out value, query, stored);
-            // Unmatched names return an empty array instead of null.
-            value = new string[0];
+            // Unmatched names return an empty array instead of null; a value of the base stays.
+            if (value == null)
+            {
+                value = new string[0];
+            }
             // The name is parsed in steps: the part left in name is matched, and the returned
             // attribute becomes the next name to parse.
             string attribute = MainForm.GetAttribute(ref name);
@@ -722,14 +725,20 @@ namespace LORREVEX.Forms
                 {
                     api.WaitReset();
                     api.InputRun = true;
-                    for (int i = 0; i < runs; i++)
+                    try
                     {
-                        if (api.Wait(doEvents, false) == false)
+                        for (int i = 0; i < runs; i++)
                         {
-                            throw new Exception("Internal single handling error");
+                            if (api.Wait(doEvents, false) == false)
+                            {
+                                throw new Exception("Internal single handling error");
+                            }
                         }
                     }
-                    api.InputRun = false;                    
+                    finally
+                    {
+                        api.InputRun = false;
+                    }
                 }
                 else
                 {

@@ -177,9 +177,17 @@ namespace LORREVEX.Forms
             {
                 Trace("Exception during calibration: " + ex.Message);
             }
-            // The analyzer and the UPL are reset again after the run, whether it succeeded or not.
-            ResetAudioAnalyzerForCalibration();
-            ResetUPL();
+            // The analyzer and the UPL are reset again after the run, whether it succeeded or not;
+            // a failing reset is traced, and tracing is set back to Normal in any case.
+            try
+            {
+                ResetAudioAnalyzerForCalibration();
+                ResetUPL();
+            }
+            catch (Exception ex)
+            {
+                Trace("Exception during calibration reset: " + ex.Message);
+            }
             SetValue("TraceLevel", "Normal");
         }        
 
@@ -625,10 +633,9 @@ namespace LORREVEX.Forms
             Trace("RMS value channel " + (channel + 1) + ": " + NumTools.FormatMeasurementValue(rms, 5) + " Vrms, (THD: "
                 + NumTools.FormatMeasurementValue(thd, 3) + "%, Freq: " + NumTools.FormatMeasurementValue(freq, 5) + "Hz)", Color.Green);
 
-            // The report records a frequency window of -1/+2 Hz, but the check just above rejects
-            // anything beyond ±1 Hz.
+            // The report records the same ±1 Hz frequency window that the check just above enforces.
             AddReportData(line, channel, referenceValue * level, rms, min, max, thd, 0, maximumTHD, frequency, freq,
-                frequency - 1, frequency + 2, referenceValue, voltageUnit);                        
+                frequency - 1, frequency + 1, referenceValue, voltageUnit);                        
         }
 
         private void SetUPLVoltage(double referenceValue)
