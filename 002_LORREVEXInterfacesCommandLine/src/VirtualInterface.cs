@@ -48,7 +48,8 @@ namespace LORREVEX.Interfaces.CommandLine
             else
                 arguments += " -NOSHOWTRAYICON";
 
-            Process.Start(fileName, arguments);
+            // The started process runs on; only its handle is released here.
+            Process.Start(fileName, arguments)?.Dispose();
             // No executable check after the start, since the newly launched process is expected to
             // match; the monitor gets up to 10 seconds to open its channel.
             return WaitForVirtualInterface(remotingChannel, 10000, null);
@@ -79,6 +80,10 @@ namespace LORREVEX.Interfaces.CommandLine
                         }
                     }
                     catch { }
+                }
+                foreach (Process process in processess)
+                {
+                    process.Dispose();
                 }
                 if (!validFileName)
                     return null;
